@@ -1,17 +1,13 @@
 using System;
 using System.Windows.Forms;
 using QuabeLor.Applications;
-using QuabeLor.Log;
 using QuabeLor.Forms;
 using QuabeLor.Forms.SIGE3;
-using QuabeLor.Exceptions;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.SIGE3.Gestor.Utilizadores;
 using QuabeLor.Sige3.Business.Applications;
 using QuabeLor.Business;
 using QuabeLor.SIGE3.Gestor;
-using QuabeLor.Sige3.Business.SaidasAutorizadas;
-using QuabeLor.Sige3.Business.Utilizadores;
 using QuabeLor.Types.Enums2;
 
 namespace QuabeLor.SIGE3.Porteiro

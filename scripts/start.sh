@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Builds and starts the program on the display of $DISPLAY.
+set -e
+cd "$(dirname "$0")/.."
+bash scripts/setup.sh
+dotnet build -nologo -v q src/Porteiro.csproj -o build/
+export MONO_IOMAP=all
+exec mono build/Porteiro.exe "$@"

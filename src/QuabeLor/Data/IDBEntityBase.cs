@@ -1,0 +1,7 @@
+namespace QuabeLor.Data
+{
+    public interface IDBEntityBase
+    {
+        long ID { get; }
+    }
+}

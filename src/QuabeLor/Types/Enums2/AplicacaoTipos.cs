@@ -1,0 +1,7 @@
+namespace QuabeLor.Types.Enums2
+{
+    public enum AplicacaoTipos
+    {
+        Porteiro = 3
+    }
+}
