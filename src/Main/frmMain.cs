@@ -10,7 +10,7 @@ namespace QuabeLor.SIGE3.Porteiro
     /// The gate station's window: the authorised strip on top, the refused column on the left,
     /// the content panel with the passages, and the clock, laid out by Resizer.
     /// </summary>
-    public class frmMain : Form
+    public partial class frmMain : Form
     {
         static frmMain instance;
 

@@ -66,11 +66,11 @@ namespace QuabeLor.Business
         }
     }
 
-    public class SIGEParams : ParamsBase
+    public partial class SIGEParams : ParamsBase
     {
     }
 
-    public class PorteiroParams : ParamsBase
+    public partial class PorteiroParams : ParamsBase
     {
     }
 }
