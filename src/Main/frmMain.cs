@@ -28,6 +28,8 @@ namespace QuabeLor.SIGE3.Porteiro
         {
             instance = this;
             Text = "SIGE3 Porteiro";
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
             BackColor = Color.White;
             KeyPreview = true;
