@@ -1,0 +1,4 @@
+namespace QuabeLor
+{
+    public delegate void Sub<T>(T arg);
+}
