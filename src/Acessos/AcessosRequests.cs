@@ -3,9 +3,7 @@ using System;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.ControloAcessos.Results;
-using QuabeLor.Business.ControloAcessos.RuleBasedRequests;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Data.Sige3;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Sige3.Business;
 

@@ -38,6 +38,8 @@ namespace QuabeLor.Sige3.Business
             Database.Open().Dispose();
         }
 
+        public static Sige3Info Info { get; } = new Sige3Info();
+
         public static DateTime Now
         {
             get { return (DateTime)Database.Scalar("SELECT LOCALTIMESTAMP"); }
