@@ -10,7 +10,7 @@ namespace QuabeLor.Resources
     /// </summary>
     public static class Resources
     {
-        static readonly string[] icons = { "professor", "Ok", "Cancel", "Porteiro_Entrada", "Porteiro_Saida", "pessoa_default", "no", "icon_porteiro" };
+        static readonly string[] icons = { "professor", "Ok", "Cancel", "Porteiro_Entrada", "Porteiro_Saida", "pessoa_default", "no", "icon_porteiro", "aluno", "funcionario", "visitante" };
         static readonly string[] bitmaps = { "fotoautocarrodefault" };
 
         public static Icon GetIcon(string name)
