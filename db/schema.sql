@@ -158,3 +158,11 @@ INSERT INTO params (key, value) VALUES
     ('CorDetalhesAcompanhados', 'Black'),
     ('AvisoInactivo', 'false'),
     ('NumeroRegistoHistorico', '50');
+
+-- Reasons of manual accesses, visitors and cards.
+CREATE TABLE motivos (
+    motivoid bigserial PRIMARY KEY,
+    nome text NOT NULL,
+    tipo int NOT NULL,
+    deleted int NOT NULL DEFAULT 0
+);
