@@ -14,7 +14,7 @@ namespace QuabeLor.Business.Turmas
     /// A slot of a class timetable (table horarios): weekday, start and end, kind, and the teacher
     /// of a lesson.
     /// </summary>
-    public class Horario : DBEntityBase
+    public partial class Horario : DBEntityBase
     {
         public Horario(Database db) : base(db) { }
 

@@ -12,7 +12,7 @@ namespace QuabeLor.Business.Utilizadores
     /// One recorded access, permitted or refused (table utilizadores_acessos). refAcessoLocal is the
     /// station (posto) of the access point.
     /// </summary>
-    public class UtilizadorAcesso : DBEntityBase
+    public partial class UtilizadorAcesso : DBEntityBase
     {
         public UtilizadorAcesso(Database db) : base(db) { }
 

@@ -111,9 +111,16 @@ namespace QuabeLor.Forms.NewForms
             return viewer.ShowDialog(title) == DialogResult.OK ? viewer.escolhido as T : null;
         }
 
-        object Corrente
+        /// <summary>The object of the current row, or null.</summary>
+        public object Corrente
         {
             get { return grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem; }
+        }
+
+        /// <summary>Shows list in this viewer (one embedded in another screen).</summary>
+        public void Carregar(IList list)
+        {
+            Carregar(() => list, null);
         }
 
         void Carregar(Func<IList> loader, IDBEntityBase parent)
