@@ -14,9 +14,18 @@ namespace QuabeLor.Forms.Common
             return s;
         }
 
-        public static string DateToStr(DateTime date)
+        /// <summary>The date in the given .NET format, or as dd-MM-yyyy with an empty one.</summary>
+        public static string DateToStr(DateTime date, string format = "")
         {
-            return date.ToString("dd-MM-yyyy");
+            return date.ToString(format == "" ? "dd-MM-yyyy" : format);
+        }
+
+        /// <summary>The number in the text, or 0 when it holds none.</summary>
+        public static long ToLong(string text)
+        {
+            long n;
+            long.TryParse(text, out n);
+            return n;
         }
     }
 }

@@ -4,5 +4,7 @@ namespace QuabeLor.Forms.Common
 {
     public class MioLabel : Label
     {
+        public bool DoNotTranslate { get; set; }
+        public bool IsTranslated { get; set; }
     }
 }

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace QuabeLor.Forms.Common
+{
+    public class MioDateTimePicker : DateTimePicker
+    {
+    }
+}

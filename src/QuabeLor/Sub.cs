@@ -1,0 +1,1 @@
+namespace QuabeLor { public delegate void Sub<T>(T arg); }
