@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Acessos;
 using QuabeLor.SIGE3.Porteiro;
+using QuabeLor.SIGE3.Porteiro.Utilizadores;
 using QuabeLor.Sige3.Business;
 using Xunit;
 
@@ -64,6 +65,33 @@ namespace Porteiro.Tests
             });
             abrir();
             return linhas;
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ThePickerFindsAPersonByCardNumberOrByName(bool porCartao)
+        {
+            long cartao;
+            Utilizador ut = Pessoa(3, 0, out cartao);
+            Com("Escolha", f =>
+            {
+                Todos<TextBox>(f).Single().Text = porCartao ? cartao.ToString() : ut.Nome.Substring(3).ToUpper();
+                Todos<Button>(f).Single(b => b.Text == "Pesquisar").PerformClick();
+                if (Todos<DataGridView>(f).Single().Rows.Count == 1)
+                    Todos<Button>(f).Single(b => b.Text == "OK").PerformClick();
+                else
+                    f.Close();
+            });
+            Assert.Equal(DialogResult.OK, frmUtilizadorSeleccaoWizard.Run("Escolha"));
+            Assert.Equal(ut.UtilizadorID, frmUtilizadorSeleccaoWizard.Utilizador.UtilizadorID);
+        }
+
+        [Fact]
+        public void NoPupilIsFoundWhenNoClassIsChosen()
+        {
+            Com("Pesquisa de alunos por turma", f => f.Close());
+            Assert.Null(funcoes_pesquisa.pesquisa_alunos());
         }
 
         [Fact]

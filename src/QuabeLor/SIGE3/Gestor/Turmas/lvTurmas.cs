@@ -1,4 +1,5 @@
 using QuabeLor.Business.Turmas;
+using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
@@ -13,12 +14,12 @@ namespace QuabeLor.SIGE3.Gestor.Turmas
             AddColumn("Nome", MioResources.Turma, 100);
         }
 
-        /// <summary>Shows every class to pick one; null when cancelled.</summary>
+        /// <summary>Shows every class, titled FormMioBase.Title, to pick one; null when cancelled.</summary>
         public static Turma ShowSelect()
         {
             TurmaList l = new TurmaList(Sige3AppBase.Database);
             l.SelectAll();
-            return Select<lvTurmas, Turma>(l, MioResources.EscolherTurma);
+            return Select<lvTurmas, Turma>(l, FormMioBase.Title);
         }
     }
 }
