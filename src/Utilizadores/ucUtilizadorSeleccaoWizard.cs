@@ -29,6 +29,7 @@ namespace QuabeLor.SIGE3.Porteiro.Utilizadores
             texto.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Pesquisar(); };
             Button pesquisar = new Button();
             pesquisar.Text = MioResources.Pesquisar;
+            pesquisar.AutoSize = true;
             pesquisar.Click += (s, e) => Pesquisar();
             pesquisa.Controls.AddRange(new Control[] { rotulo, texto, pesquisar });
             lista.Dock = DockStyle.Fill;
