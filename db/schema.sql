@@ -166,3 +166,15 @@ CREATE TABLE motivos (
     tipo int NOT NULL,
     deleted int NOT NULL DEFAULT 0
 );
+
+-- Escort calls (issue 6/7 data): an adult asks at the gate for a pupil; finalizado 0 while open,
+-- else the state it was closed with; refutilizadoracesso: the access that closed it (0 for none).
+CREATE TABLE chamadas (
+    chamadaid bigserial PRIMARY KEY,
+    refacompanhado bigint NOT NULL REFERENCES utilizadores,
+    refacompanhante bigint NOT NULL REFERENCES utilizadores,
+    refacessoponto bigint NOT NULL,
+    finalizado integer NOT NULL DEFAULT 0,
+    datachamada timestamp NOT NULL,
+    refutilizadoracesso bigint NOT NULL DEFAULT 0
+);

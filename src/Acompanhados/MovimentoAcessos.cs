@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Acessos.Acompanhados;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Sige3.Business;

@@ -21,6 +21,8 @@ namespace QuabeLor.SIGE3.Porteiro
         public Panel pnlConteudo = new Panel();
         public MioLabel lblHora = new MioLabel();
         public MioLabel lblDia = new MioLabel();
+        /// <summary>Sends call messages to the other stations.</summary>
+        public SServer SServer = new SServer();
         Resizer resizer;
         horas relogio;
 

@@ -6,6 +6,7 @@ namespace QuabeLor.Business.Utilizadores
         Aluno = 1,
         Professor = 2,
         Funcionario = 3,
-        Visitante = 4
+        Visitante = 4,
+        Acompanhado = 5     // a person with escorting adults (acessos_acompanhados), not a group kind
     }
 }
