@@ -42,7 +42,7 @@ namespace QuabeLor.Forms.NewForms
         public IDBEntityBase ParentObject { get; private set; }
 
         /// <summary>The security action of this screen (a SecurityNS.Securities node).</summary>
-        public object Action { get; set; }
+        public SecurityNS.SecurityAction Action { get; set; }
 
         /// <summary>The caption of the dialog.</summary>
         public string Title { get; set; }
