@@ -5,8 +5,10 @@ namespace QuabeLor.Forms.NewForms.CommonControls
 {
     public class CDataGrid : DataGridView
     {
+        /// <summary>Shows only the columns it is given.</summary>
         public CDataGrid(IContainer container)
         {
+            AutoGenerateColumns = false;
             container.Add(this);
         }
 
