@@ -4,10 +4,9 @@ using System.Windows.Forms;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.ControloAcessos.Results;
-using QuabeLor.Business.MioApplication.SIGE;
+using static QuabeLor.Business.MioApplication.SIGE;
 using QuabeLor.Business.Motivos;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Exceptions;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Wizard;
@@ -16,8 +15,6 @@ using QuabeLor.SIGE3.Porteiro.Utilizadores;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 using QuabeLor.Types.Enums2;
-using QuabeLor.Utils;
-using SIGE3.Resources;
 
 namespace QuabeLor.SIGE3.Porteiro.EntradaManual
 {

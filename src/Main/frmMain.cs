@@ -23,12 +23,14 @@ namespace QuabeLor.SIGE3.Porteiro
         public MioLabel lblDia = new MioLabel();
         /// <summary>Sends call messages to the other stations.</summary>
         public SServer SServer = new SServer();
+        public static QuabeLor.SIGE3.Porteiro.Acessos.Acessos Acessos;
         Resizer resizer;
         horas relogio;
 
         public frmMain()
         {
             instance = this;
+            Acessos = new QuabeLor.SIGE3.Porteiro.Acessos.Acessos(this);
             Text = "SIGE3 Porteiro";
             StartPosition = FormStartPosition.Manual;
             Bounds = Screen.PrimaryScreen.WorkingArea;
