@@ -166,3 +166,37 @@ CREATE TABLE motivos (
     tipo int NOT NULL,
     deleted int NOT NULL DEFAULT 0
 );
+
+-- Card replacement: card kinds, the history of the cards given to each person, products and the
+-- lines charged to people's accounts.
+ALTER TABLE cartoes ADD COLUMN tipo integer NOT NULL DEFAULT 0;   -- CartaoTipos: 0 normal, 1 replacement, 2 visitor
+
+CREATE TABLE cartoes_historico (
+    cartaohistoricoid bigserial PRIMARY KEY,
+    refutilizador bigint NOT NULL,
+    cardnumber bigint NOT NULL,
+    data timestamp NOT NULL         -- when the card was given
+);
+CREATE INDEX ON cartoes_historico (refutilizador);
+
+CREATE TABLE produtos (
+    produtoid bigserial PRIMARY KEY,
+    nome text NOT NULL,
+    valor numeric(12,2) NOT NULL,   -- without VAT
+    iva numeric(5,2) NOT NULL       -- percent
+);
+
+CREATE TABLE cestos_compra_produtos (
+    cestocompraprodutosid bigserial PRIMARY KEY,
+    data timestamp NOT NULL,
+    refutilizador bigint NOT NULL,
+    facturado boolean NOT NULL,
+    obs text,
+    quantidade integer NOT NULL,
+    refproduto bigint NOT NULL REFERENCES produtos,
+    valor numeric(12,2) NOT NULL    -- with VAT
+);
+
+INSERT INTO params (key, value) VALUES
+    ('CartaoMaxDigitos', '10'),
+    ('CobraUtilizacaoDeCartaoSubstituicao', 'false');
