@@ -169,7 +169,7 @@ CREATE TABLE motivos (
 
 -- Card replacement: card kinds, the history of the cards given to each person, products and the
 -- lines charged to people's accounts.
-ALTER TABLE cartoes ADD COLUMN tipo integer NOT NULL DEFAULT 0;   -- CartaoTipos: 0 normal, 1 replacement, 2 visitor
+ALTER TABLE cartoes ADD COLUMN IF NOT EXISTS tipo integer NOT NULL DEFAULT 0;   -- CartaoTipos: 0 normal, 1 visitor, 2 replacement
 
 CREATE TABLE cartoes_historico (
     cartaohistoricoid bigserial PRIMARY KEY,

@@ -4,8 +4,8 @@ namespace QuabeLor.Business.Cartoes
     public enum CartaoTipos
     {
         Normal = 0,
+        Visitante = 1,
         /// <summary>Lent to a person who came without their own card, and given back.</summary>
-        Substituicao = 1,
-        Visitante = 2
+        Substituicao = 2
     }
 }
