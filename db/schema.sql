@@ -167,6 +167,18 @@ CREATE TABLE motivos (
     deleted int NOT NULL DEFAULT 0
 );
 
+-- Escort calls (issue 6/7 data): an adult asks at the gate for a pupil; finalizado 0 while open,
+-- else the state it was closed with; refutilizadoracesso: the access that closed it (0 for none).
+CREATE TABLE chamadas (
+    chamadaid bigserial PRIMARY KEY,
+    refacompanhado bigint NOT NULL REFERENCES utilizadores,
+    refacompanhante bigint NOT NULL REFERENCES utilizadores,
+    refacessoponto bigint NOT NULL,
+    finalizado integer NOT NULL DEFAULT 0,
+    datachamada timestamp NOT NULL,
+    refutilizadoracesso bigint NOT NULL DEFAULT 0
+);
+
 -- Card replacement: card kinds, the history of the cards given to each person, products and the
 -- lines charged to people's accounts.
 ALTER TABLE cartoes ADD COLUMN IF NOT EXISTS tipo integer NOT NULL DEFAULT 0;   -- CartaoTipos: 0 normal, 1 visitor, 2 replacement
