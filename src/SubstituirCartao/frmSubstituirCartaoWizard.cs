@@ -6,7 +6,6 @@ using System.Drawing;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Forms;
-using QuabeLor.Forms.Forms;
 using QuabeLor.Forms.Wizard;
 using QuabeLor.Forms.Common;
 using QuabeLor.Business;
