@@ -4,7 +4,6 @@ using QuabeLor.Forms.Data;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms.Common;
 using QuabeLor.Strings;
-using QuabeLor.Data.Sige3;
 
 namespace QuabeLor.SIGE3.Porteiro.Main
 {

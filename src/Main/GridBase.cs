@@ -4,7 +4,6 @@ using QuabeLor.Forms.Data;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.Business;
 using QuabeLor.Business.ControloAcessos;
-using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.Common;
 using System.Drawing;
 using QuabeLor.Business.ControloAcessos.Results;

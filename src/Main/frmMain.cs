@@ -2,7 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Forms.Common;
+using QuabeLor.Forms.Data;
+using QuabeLor.Forms.SIGE3;
 using QuabeLor.SIGE3.Porteiro.Classes;
+using QuabeLor.SIGE3.Porteiro.Main;
+using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Porteiro
 {
@@ -23,6 +27,10 @@ namespace QuabeLor.SIGE3.Porteiro
         public MioLabel lblDia = new MioLabel();
         Resizer resizer;
         horas relogio;
+        public MioDataGridSearch gridAcessos = new MioDataGridSearch();
+        public fotografia foto = new fotografia();
+        public MioLabel lblInfo = new MioLabel();
+        GridBase grid;
 
         public frmMain()
         {
@@ -47,6 +55,47 @@ namespace QuabeLor.SIGE3.Porteiro
             Controls.Add(lblDia);
             resizer = new Resizer(pnlAutorizados, pnlNaoAutorizados, pnlConteudo);
             relogio = new horas(ref lblHora, ref lblDia);
+            InitConteudo();
+            grid = new GridBase(gridAcessos, foto, lblInfo);
+            grid.CarregaUltimosAcessos(true);
+        }
+
+        /// <summary>
+        /// The content panel: the selected person's photo with their permissions at its right and
+        /// their authorised adults beside it, and the passages grid below, newest row on top.
+        /// </summary>
+        void InitConteudo()
+        {
+            int altura = pnlConteudo.ClientSize.Height * 45 / 100;
+            int largura = (int)(altura / 1.2);
+            foto.Bounds = new Rectangle(8, 8, largura * 2, altura);
+            foto.tamanho_foto = new SizeF(largura, altura);
+            foto.mostra_detalhes = true;
+            foto.cor_fundo_detalhe_1 = Color.White;
+            foto.cor_fundo_detalhe_2 = Color.LightGray;
+            lblInfo.AutoSize = false;
+            lblInfo.Bounds = new Rectangle(foto.Right + 8, 8, pnlConteudo.ClientSize.Width - foto.Right - 16, altura);
+            lblInfo.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            gridAcessos.Bounds = new Rectangle(8, altura + 16, pnlConteudo.ClientSize.Width - 16, pnlConteudo.ClientSize.Height - altura - 24);
+            gridAcessos.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            gridAcessos.ReadOnly = true;
+            gridAcessos.AllowUserToAddRows = false;
+            gridAcessos.AllowUserToDeleteRows = false;
+            gridAcessos.RowHeadersVisible = false;
+            gridAcessos.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            gridAcessos.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            gridAcessos.BackgroundColor = Color.White;
+            // GridBase inserts the rows as: in/out icon, group icon, name, date, access point, and
+            // the AccessResults last.
+            gridAcessos.Columns.Add(new DataGridViewImageColumn { ValuesAreIcons = true, FillWeight = 8 });
+            gridAcessos.Columns.Add(new DataGridViewImageColumn { ValuesAreIcons = true, FillWeight = 8 });
+            gridAcessos.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = MioResources.Nome, FillWeight = 50 });
+            gridAcessos.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Data", FillWeight = 24 });
+            gridAcessos.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Local", FillWeight = 24 });
+            gridAcessos.Columns.Add(new DataGridViewTextBoxColumn { Visible = false });
+            pnlConteudo.Controls.Add(foto);
+            pnlConteudo.Controls.Add(lblInfo);
+            pnlConteudo.Controls.Add(gridAcessos);
         }
 
         /// <summary>The station's clock, kept by horas from the database server's time.</summary>
