@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Media;
 
-using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.Forms;

@@ -1,9 +1,13 @@
 using System;
+using System.Configuration;
 using System.Drawing;
 using System.Windows.Forms;
+using QuabeLor.Applications;
 using QuabeLor.Forms.Common;
+using QuabeLor.Forms.Containers;
 using QuabeLor.Forms.Data;
 using QuabeLor.Forms.SIGE3;
+using QuabeLor.Hardware;
 using QuabeLor.SIGE3.Porteiro.Classes;
 using QuabeLor.SIGE3.Porteiro.Main;
 using QuabeLor.Strings;
@@ -34,6 +38,10 @@ namespace QuabeLor.SIGE3.Porteiro
         public fotografia foto = new fotografia();
         public MioLabel lblInfo = new MioLabel();
         GridBase grid;
+        public MioGroupBox grpAutorizados = new MioGroupBox();
+        public GroupBox grpNaoAutorizados = new GroupBox();
+        internal lista_autorizados autorizados;
+        lista_nao_autorizados naoAutorizados;
 
         public frmMain()
         {
@@ -62,6 +70,43 @@ namespace QuabeLor.SIGE3.Porteiro
             InitConteudo();
             grid = new GridBase(gridAcessos, foto, lblInfo);
             grid.CarregaUltimosAcessos(true);
+            InitListas();
+            try
+            {
+                // The handler is static: taken off first so that it is added once however many
+                // times the form is made.
+                CardReaders.GateRead -= LeituraCartao;
+                CardReaders.GateRead += LeituraCartao;
+                CardReaders.Start(int.Parse(ConfigurationManager.AppSettings["CardReaderPort"]));
+            }
+            catch (Exception e)
+            {
+                MioApplicationBase.Log("Leitores de cartões: " + e.Message);
+            }
+        }
+
+        /// <summary>The refused column (newest on top), whose photos open the manual entry.</summary>
+        public static lista_nao_autorizados NaoAutorizados
+        {
+            get { return instance.naoAutorizados; }
+        }
+
+        /// <summary>
+        /// The authorised strip and the refused column in their panels. lista_autorizados sets its
+        /// box's height from the width (five photos 1.2 times as tall as wide, plus 20 px): the
+        /// width is chosen so that this height fits the strip.
+        /// </summary>
+        void InitListas()
+        {
+            int altura = pnlAutorizados.ClientSize.Height;
+            grpAutorizados.Bounds = new Rectangle(0, 0, 5 * ((int)((altura - 20) / 1.2) + 10), altura);
+            grpAutorizados.Text = "Autorizados";
+            pnlAutorizados.Controls.Add(grpAutorizados);
+            grpNaoAutorizados.Bounds = pnlNaoAutorizados.ClientRectangle;
+            grpNaoAutorizados.Text = "Não autorizados";
+            pnlNaoAutorizados.Controls.Add(grpNaoAutorizados);
+            autorizados = new lista_autorizados(grpAutorizados);
+            naoAutorizados = new lista_nao_autorizados(grpNaoAutorizados);
         }
 
         /// <summary>
@@ -91,15 +136,27 @@ namespace QuabeLor.SIGE3.Porteiro
             gridAcessos.BackgroundColor = Color.White;
             // GridBase inserts the rows as: in/out icon, group icon, name, date, access point, and
             // the AccessResults last.
-            gridAcessos.Columns.Add(new DataGridViewImageColumn { ValuesAreIcons = true, FillWeight = 8 });
-            gridAcessos.Columns.Add(new DataGridViewImageColumn { ValuesAreIcons = true, FillWeight = 8 });
+            gridAcessos.Columns.Add(new DataGridViewImageColumn { FillWeight = 8 });
+            gridAcessos.Columns.Add(new DataGridViewImageColumn { FillWeight = 8 });
             gridAcessos.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = MioResources.Nome, FillWeight = 50 });
             gridAcessos.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Data", FillWeight = 24 });
             gridAcessos.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Local", FillWeight = 24 });
             gridAcessos.Columns.Add(new DataGridViewTextBoxColumn { Visible = false });
+            gridAcessos.CellFormatting += gridAcessos_CellFormatting;
             pnlConteudo.Controls.Add(foto);
             pnlConteudo.Controls.Add(lblInfo);
             pnlConteudo.Controls.Add(gridAcessos);
+        }
+
+        /// <summary>The icons are drawn as images: Mono's image cells paint only an Image.</summary>
+        void gridAcessos_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            Icon icon = e.Value as Icon;
+            if (icon != null)
+            {
+                e.Value = icon.ToBitmap();
+                e.FormattingApplied = true;
+            }
         }
 
         /// <summary>The station's clock, kept by horas from the database server's time.</summary>
