@@ -1,6 +1,5 @@
 using System;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Data.Sige3;
 using System.Windows.Forms;
 using QuabeLor.Business.Utilizadores;
 

@@ -13,6 +13,8 @@ namespace QuabeLor.Forms.NewForms.CommonControls
     {
         object item;
         PropertyInfo propriedade;
+        Action recarregar;
+        bool recarregando;
 
         public CComboBox(IContainer container)
         {
@@ -32,11 +34,23 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             Liga(item, property, Listas.DoTipo(list), valueMember, displayMember);
         }
 
-        /// <summary>Offers every row of TList (its static SelectAll(Database)), by ID and Nome.</summary>
+        /// <summary>Offers every row of TList (its static SelectAll(Database)), by ID and Nome; Refresh reads them again.</summary>
         public void Bind<TList>(object item, string property)
         {
-            IList list = (IList)typeof(TList).GetMethod("SelectAll").Invoke(null, new object[] { Sige3AppBase.Database });
-            Liga(item, property, list, "ID", "Nome");
+            recarregar = () => Liga(item, property, (IList)typeof(TList).GetMethod("SelectAll").Invoke(null, new object[] { Sige3AppBase.Database }), "ID", "Nome");
+            Refresh();
+        }
+
+        public override void Refresh()
+        {
+            // Mono calls Refresh itself whenever the items change: a reload starts no other.
+            if (recarregar != null && !recarregando)
+            {
+                recarregando = true;
+                recarregar();
+                recarregando = false;
+            }
+            base.Refresh();
         }
 
         void Liga(object item, string property, IList list, string valueMember, string displayMember)
