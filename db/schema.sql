@@ -178,3 +178,6 @@ CREATE TABLE chamadas (
     datachamada timestamp NOT NULL,
     refutilizadoracesso bigint NOT NULL DEFAULT 0
 );
+
+-- Escorted exit (issue 7): the school year of a class (5 for "5º ano"), by which the escort wizard lists the classes.
+ALTER TABLE turmas ADD COLUMN ano integer NOT NULL DEFAULT 0;

@@ -17,12 +17,8 @@ using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.ControloAcessos.Results;
 
 using QuabeLor.Business.Turmas;
-using QuabeLor.Business.Alunos.alunosAlunosCursos;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Utilizadores.Acessos;
-using QuabeLor.Business.Utilizadores.Anos;
-using QuabeLor.Business.Utilizadores.Niveis;
-using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
 using QuabeLor.Applications;
 using QuabeLor.Sige3.Business;

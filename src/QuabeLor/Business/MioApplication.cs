@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Diagnostics;
 using System.Windows.Forms;
 using QuabeLor.Applications;
 using QuabeLor.Data;
@@ -16,6 +17,12 @@ namespace QuabeLor.Business
         public static void Log(string message)
         {
             MioApplicationBase.Log(message);
+        }
+
+        /// <summary>Logs the message with its kind (Error, Warning...) in front.</summary>
+        public static void Log(string message, EventLogEntryType tipo)
+        {
+            MioApplicationBase.Log(tipo + ": " + message);
         }
 
         public static void DoEvents()

@@ -1,0 +1,111 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using QuabeLor.Business.Cartoes;
+using QuabeLor.Forms.Wizard;
+using QuabeLor.SIGE3.Porteiro;
+using QuabeLor.SIGE3.Porteiro.Acompanhados;
+using QuabeLor.SIGE3.Porteiro.Main;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
+using Xunit;
+
+namespace Porteiro.Tests
+{
+    /// <summary>The escort wizard driven by gate reads, as frmMain hands them to it.</summary>
+    public class AcompanhadosTests
+    {
+        AcessosAcompanhadosResult resultado;
+
+        /// <summary>An adult's card, then the cards of the pupils the adult may escort.</summary>
+        static Cartao[] Escolta(int alunos)
+        {
+            Cartao[] c = new Cartao[alunos + 1];
+            c[0] = Escola.NovoCartao(UtilizadorGrupoTipos.Funcionario, "");
+            for (int i = 1; i <= alunos; i++)
+            {
+                c[i] = Escola.NovoCartao(UtilizadorGrupoTipos.Aluno, "");
+                Sige3AppBase.Database.Execute("INSERT INTO acessos_acompanhados (refutilizadoracompanhante, refutilizadoracompanhado, datavalidade)"
+                    + " VALUES (@p0, @p1, @p2)", c[0].refUtilizador, c[i].refUtilizador, Sige3AppBase.Now.AddDays(1));
+            }
+            return c;
+        }
+
+        /// <summary>Opens the wizard and reads the adult's card, up to its list of pupils.</summary>
+        frmAcessoAcompanhadoWizard LeAdulto(Cartao adulto)
+        {
+            frmAcessoAcompanhadoWizard w = frmAcessoAcompanhadoWizard.Run(new frmMain());
+            w.OnResult += r => resultado = r;
+            w.LeituraCartao(adulto, new BufferIdentificacao(adulto, Escola.Ponto));
+            Espera(() => w.ListaAcessos.Count > 0);
+            return w;
+        }
+
+        static void Espera(Func<bool> condicao)
+        {
+            for (int i = 0; i < 500 && !condicao(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(condicao());
+        }
+
+        [Fact]
+        public void ASecondReadClosesTheWizardOnceEveryPupilOfTheAdultIsRead()
+        {
+            Cartao[] c = Escolta(2);
+            frmAcessoAcompanhadoWizard w = LeAdulto(c[0]);
+
+            w.SegundaLeitura(c[1]);
+            Assert.Null(resultado);
+            w.SegundaLeitura(c[2]);
+
+            Assert.True(w.IsDisposed);
+            Assert.Equal(AcessosAcompanhadosResult.Results.Ok, resultado.Result);
+            Assert.Equal(new[] { c[1].refUtilizador, c[2].refUtilizador }, resultado.Lista.Select(m => m.refAcompanhado));
+        }
+
+        [Fact]
+        public void ChamarInsertsACallForTheSelectedPupilAndSendsItToTheOtherStations()
+        {
+            TcpListener estacao = new TcpListener(IPAddress.Loopback, 0);
+            estacao.Start();
+            object posto = Sige3AppBase.Database.Scalar("INSERT INTO postos (nome, endereco, porta) VALUES ('Sala', '127.0.0.1', @p0) RETURNING postoid",
+                ((IPEndPoint)estacao.LocalEndpoint).Port);
+            Sige3AppBase.Database.Execute("INSERT INTO params (key, value) VALUES ('AcompanhantesComChamada', 'true')");
+            try
+            {
+                Cartao[] c = Escolta(2);
+                frmAcessoAcompanhadoWizard w = LeAdulto(c[0]);
+                w.LeituraCartao(c[2], null);
+                Espera(() => w.ListaAcessos[1].Seleccionado);
+                ((MioWizard)w.Controls.Find("mioWizard1", true)[0]).ButtonBack.PerformClick();
+
+                Assert.True(resultado.Cancel);
+                System.Data.DataTable chamadas = Sige3AppBase.Database.Select("SELECT chamadaid, refacompanhado FROM chamadas"
+                    + " WHERE refacompanhante = @p0 AND finalizado = 0", c[0].refUtilizador);
+                Assert.Equal(1, chamadas.Rows.Count);
+                Assert.Equal(c[2].refUtilizador, (long)chamadas.Rows[0]["refacompanhado"]);
+                Assert.True(estacao.Server.Poll(10000000, SelectMode.SelectRead));
+                using (StreamReader r = new StreamReader(estacao.AcceptTcpClient().GetStream()))
+                {
+                    string[] linha = r.ReadLine().Split('|');
+                    string[] frame = linha[2].Split(';');
+                    Assert.Equal(new[] { "I", chamadas.Rows[0]["chamadaid"].ToString(), "2", c[2].refUtilizador.ToString() },
+                        new[] { linha[0], linha[1], frame[0], frame[2] });
+                }
+            }
+            finally
+            {
+                estacao.Stop();
+                Sige3AppBase.Database.Execute("DELETE FROM postos WHERE postoid = @p0", posto);
+                Sige3AppBase.Database.Execute("DELETE FROM params WHERE key = 'AcompanhantesComChamada'");
+            }
+        }
+    }
+}
