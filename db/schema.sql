@@ -179,5 +179,7 @@ CREATE TABLE chamadas (
     refutilizadoracesso bigint NOT NULL DEFAULT 0
 );
 
--- Escorted exit (issue 7): the school year of a class (5 for "5º ano"), by which the escort wizard lists the classes.
+-- Escorted exit (issue 7): the school year of a class (5 for "5º ano"), by which the escort wizard lists
+-- the classes, and a pupil's process number, shown in its list of pupils.
 ALTER TABLE turmas ADD COLUMN ano integer NOT NULL DEFAULT 0;
+ALTER TABLE utilizadores ADD COLUMN processo text;
