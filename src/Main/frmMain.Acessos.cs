@@ -34,13 +34,15 @@ namespace QuabeLor.SIGE3.Porteiro
         }
 
         /// <summary>
-        /// A card read at a gate reader (on the reader's thread): the card by its number is decided
-        /// and recorded by AcessosRequests, and the result shown by NewAcesso on the UI thread.
+        /// A card read at a gate reader (on the reader's thread): the card by its number goes to the
+        /// open escort wizard, or else is decided and recorded by AcessosRequests, and the result
+        /// shown by NewAcesso on the UI thread.
         /// </summary>
         static void LeituraCartao(long acessoPontoID, bool entrada, string cardNumber)
         {
             Cartao cartao = Cartao.SelectByNumber(Sige3AppBase.Database, cardNumber);
             AcessoPonto ponto = AcessoPonto.GetByID(Sige3AppBase.Database, acessoPontoID);
+            if (LeituraAcompanhados(cartao, ponto)) return;
             AccessTypes tipo = entrada ? AccessTypes.Entrada : AccessTypes.Saida;
             Acessos.NewAcesso(AcessosRequests.Request(cartao, Sige3AppBase.Now, tipo, ponto));
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -7,20 +8,18 @@ using System.Threading;
 using System.Windows.Forms;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Forms.Wizard;
+using QuabeLor.Hardware;
 using QuabeLor.SIGE3.Porteiro;
 using QuabeLor.SIGE3.Porteiro.Acompanhados;
-using QuabeLor.SIGE3.Porteiro.Main;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
 namespace Porteiro.Tests
 {
-    /// <summary>The escort wizard driven by gate reads, as frmMain hands them to it.</summary>
+    /// <summary>Saída acompanhada: the escort wizard opened by frmMain, which hands it the gate reads.</summary>
     public class AcompanhadosTests
     {
-        AcessosAcompanhadosResult resultado;
-
         /// <summary>An adult's card, then the cards of the pupils the adult may escort.</summary>
         static Cartao[] Escolta(int alunos)
         {
@@ -35,39 +34,41 @@ namespace Porteiro.Tests
             return c;
         }
 
-        /// <summary>Opens the wizard and reads the adult's card, up to its list of pupils.</summary>
-        frmAcessoAcompanhadoWizard LeAdulto(Cartao adulto)
+        static void Le(Cartao c)
         {
-            frmAcessoAcompanhadoWizard w = frmAcessoAcompanhadoWizard.Run(new frmMain());
-            w.OnResult += r => resultado = r;
-            w.LeituraCartao(adulto, new BufferIdentificacao(adulto, Escola.Ponto));
-            Espera(() => w.ListaAcessos.Count > 0);
-            return w;
+            CardReaders.Read("RFID;1;Saida;" + c.CardNumber);
         }
 
-        static void Espera(Func<bool> condicao)
+        /// <summary>Opens the wizard from frmMain and reads the adult's card, up to the list of the adult's pupils.</summary>
+        static frmAcessoAcompanhadoWizard LeAdulto(Cartao adulto)
         {
-            for (int i = 0; i < 500 && !condicao(); i++)
+            new frmMain();
+            frmMain.SaidaAcompanhada();
+            frmAcessoAcompanhadoWizard w = Application.OpenForms.OfType<frmAcessoAcompanhadoWizard>().Single();
+            Le(adulto);
+            for (int i = 0; i < 500 && w.ListaAcessos.Count == 0; i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
-            Assert.True(condicao());
+            Assert.NotEmpty(w.ListaAcessos);
+            return w;
         }
 
         [Fact]
-        public void ASecondReadClosesTheWizardOnceEveryPupilOfTheAdultIsRead()
+        public void OnceEveryPupilOfTheAdultIsReadTheWizardClosesAndTheirPassagesAreRecorded()
         {
             Cartao[] c = Escolta(2);
             frmAcessoAcompanhadoWizard w = LeAdulto(c[0]);
 
-            w.SegundaLeitura(c[1]);
-            Assert.Null(resultado);
-            w.SegundaLeitura(c[2]);
+            Le(c[1]);
+            Assert.False(w.IsDisposed);
+            Le(c[2]);
 
             Assert.True(w.IsDisposed);
-            Assert.Equal(AcessosAcompanhadosResult.Results.Ok, resultado.Result);
-            Assert.Equal(new[] { c[1].refUtilizador, c[2].refUtilizador }, resultado.Lista.Select(m => m.refAcompanhado));
+            Assert.Equal(2, Escola.Registos("refutilizador IN (@p0, @p1) AND manual AND obs = @p2",
+                c[1].refUtilizador, c[2].refUtilizador, c[0].Utilizador.Nome));
+            Assert.Equal(0, Escola.Registos("refutilizador = @p0", c[0].refUtilizador));
         }
 
         [Fact]
@@ -82,12 +83,11 @@ namespace Porteiro.Tests
             {
                 Cartao[] c = Escolta(2);
                 frmAcessoAcompanhadoWizard w = LeAdulto(c[0]);
-                w.LeituraCartao(c[2], null);
-                Espera(() => w.ListaAcessos[1].Seleccionado);
+                Le(c[2]);
                 ((MioWizard)w.Controls.Find("mioWizard1", true)[0]).ButtonBack.PerformClick();
 
-                Assert.True(resultado.Cancel);
-                System.Data.DataTable chamadas = Sige3AppBase.Database.Select("SELECT chamadaid, refacompanhado FROM chamadas"
+                Assert.True(w.IsDisposed);
+                DataTable chamadas = Sige3AppBase.Database.Select("SELECT chamadaid, refacompanhado FROM chamadas"
                     + " WHERE refacompanhante = @p0 AND finalizado = 0", c[0].refUtilizador);
                 Assert.Equal(1, chamadas.Rows.Count);
                 Assert.Equal(c[2].refUtilizador, (long)chamadas.Rows[0]["refacompanhado"]);
