@@ -166,3 +166,34 @@ CREATE TABLE motivos (
     tipo int NOT NULL,
     deleted int NOT NULL DEFAULT 0
 );
+-- Visitors (issue 8): a visitor's details, card kinds, picture kinds, canteens, and the visitor settings.
+ALTER TABLE utilizadores
+    ADD COLUMN morada text,
+    ADD COLUMN empresa text,
+    ADD COLUMN nacionalidade text,
+    ADD COLUMN ncontribuinte text,
+    ADD COLUMN telemovel text,
+    ADD COLUMN email text,
+    ADD COLUMN codigopostal text,
+    ADD COLUMN localidade text,
+    ADD COLUMN obs text,
+    ADD COLUMN datanascimento date,
+    ADD COLUMN bidataemissao date,
+    ADD COLUMN sexo integer NOT NULL DEFAULT 0,         -- 1 Masculino, 2 Feminino
+    ADD COLUMN refrefeitorio bigint NOT NULL DEFAULT 0;
+ALTER TABLE cartoes ADD COLUMN tipo integer NOT NULL DEFAULT 0;    -- 1 a visitor's card
+ALTER TABLE imagens ADD COLUMN tipo integer NOT NULL DEFAULT 0;    -- ImageTipos
+-- refposto: the station (posto) where the canteen serves, 0 for none.
+CREATE TABLE refeitorios (
+    refeitorioid bigserial PRIMARY KEY,
+    nome text NOT NULL,
+    refposto bigint NOT NULL DEFAULT 0
+);
+INSERT INTO refeitorios (nome, refposto) VALUES ('Refeitório', 1);
+-- PorteiroParamsVisitante: the visitor's fields that must be filled, comma separated
+-- (Nacionalidade, DataNascimento, Bi, Empresa, Morada, Nif, Telefone).
+INSERT INTO params (key, value) VALUES
+    ('ImprimeVisitante', 'false'),
+    ('PorteiroParamsVisitante', 'Bi'),
+    ('ValidaNIF', 'true'),
+    ('RefeitorioDefault', '0');

@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Windows.Forms;
 using QuabeLor.Applications;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Data;
 using QuabeLor.Sige3.Business;
 
@@ -32,6 +33,12 @@ namespace QuabeLor.Business
         public static long PostoID
         {
             get { return long.Parse(ConfigurationManager.AppSettings["PostoID"]); }
+        }
+
+        /// <summary>The station (postos row) of PostoID.</summary>
+        public static Posto PostoPC
+        {
+            get { return Sige3AppBase.Info.Computer; }
         }
 
         public static class SIGE

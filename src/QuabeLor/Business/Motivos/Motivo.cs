@@ -30,9 +30,15 @@ namespace QuabeLor.Business.Motivos
         }
     }
 
-    public class MotivoList : DBEntityList<Motivo>
+    public class MotivoList : DBEntityList<Motivo>, ISelectAll
     {
         public MotivoList(Database db) : base(db) { }
+
+        /// <summary>Every reason in use, of every kind.</summary>
+        public void SelectAll()
+        {
+            Load("SELECT * FROM motivos WHERE deleted = 0 ORDER BY tipo, nome");
+        }
 
         public void SelectByTipo(MotivoTipos tipo)
         {

@@ -62,7 +62,7 @@ namespace QuabeLor.Business.Utilizadores
             {
                 if (grupos == null)
                 {
-                    grupos = new UtilizadorGrupoList(db);
+                    grupos = new UtilizadorGrupoList(db) { Utilizador = this };
                     grupos.Load("SELECT g.* FROM utilizadores_grupos g JOIN utilizadores_grupos_membros m ON m.refutilizadorgrupo = g.utilizadorgrupoid"
                         + " WHERE m.refutilizador = @p0 ORDER BY g.utilizadorgrupoid", UtilizadorID);
                 }

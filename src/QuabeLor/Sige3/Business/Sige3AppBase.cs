@@ -5,7 +5,7 @@ using QuabeLor.Data;
 namespace QuabeLor.Sige3.Business
 {
     /// <summary>The running SIGE3 program, its database and the database server's clock.</summary>
-    public abstract class Sige3AppBase
+    public abstract partial class Sige3AppBase
     {
         static Database database;
 

@@ -1,3 +1,4 @@
+using QuabeLor.Hardware;
 using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Sige3.Business.Applications
@@ -6,9 +7,16 @@ namespace QuabeLor.Sige3.Business.Applications
     public abstract class Sige3App : Sige3AppBase, ISige3Hardware
     {
         public abstract int Aplicacao { get; }
+
+        /// <summary>A citizen-card reader is there while the card readers' listener runs.</summary>
+        public bool ExisteCartaoCidadao()
+        {
+            return CardReaders.Running;
+        }
     }
 
     public interface ISige3Hardware
     {
+        bool ExisteCartaoCidadao();
     }
 }
