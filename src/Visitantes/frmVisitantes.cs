@@ -1,6 +1,4 @@
 using QuabeLor.Forms;
-using QuabeLor.SIGE3.Porteiro.Configura;
-using QuabeLor.Graphics;
 using QuabeLor.Business;
 using QuabeLor.Business.ControloAcessos.Results;
 using QuabeLor.Business.Utilizadores;
@@ -38,7 +36,7 @@ namespace QuabeLor.SIGE3.Porteiro.Visitantes
                     SemaforoTipos.Nenhum);
 
                 //imprime o documento no final do processo
-                if (MioApplication.SIGE.Porteiro.Params.ImprimeVisitante && result.InOut.ToString() == "Entrada")
+                if (MioApplication.SIGE.Porteiro.Params.ImprimeVisitante && result.InOut == QuabeLor.Types.Enums2.AccessTypes.Entrada)
                 {
                     // Prints one document per visitor, so three visitors on entry give three
                     // documents.

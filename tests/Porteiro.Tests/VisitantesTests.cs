@@ -2,9 +2,13 @@ using System;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Visitantes;
+using QuabeLor.SIGE3.Porteiro;
+using QuabeLor.SIGE3.Porteiro.Visitantes;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
 using QuabeLor.Utils;
 using Xunit;
+using Acessos = QuabeLor.SIGE3.Porteiro.Acessos.Acessos;
 
 namespace Porteiro.Tests
 {
@@ -58,6 +62,22 @@ namespace Porteiro.Tests
             c.Libertar();
             Assert.Null(ut.Cartao);
             Assert.Contains(CartaoList.SelectVisitanteFree(Sige3AppBase.Database), x => x.CardNumber == numero);
+        }
+
+        [Fact]
+        public void EachVisitorOfAVisitorResultGetsOneManualAccess()
+        {
+            UtilizadorList visitantes = new UtilizadorList(Sige3AppBase.Database);
+            foreach (string nome in new[] { "Vera", "Hugo" })
+            {
+                Utilizador ut = new Utilizador(Sige3AppBase.Database);
+                ut.InsertVisitante(nome, "", NovoBI(), "", DateTime.Today, "", "", "", "", "", "", "");
+                visitantes.Add(ut);
+            }
+            new Acessos(new frmMain()).AcessoForcado(new VisitanteResult(visitantes, AccessTypes.Visitante, "Reunião", "Sala 2", null));
+            foreach (Utilizador ut in visitantes)
+                Assert.Equal(1, Escola.Registos("refutilizador = @p0 AND manual AND permit AND tipo = 1 AND motivomanual = 'Reunião'", ut.UtilizadorID));
+            Assert.Equal(2, UtilizadorList.SelectVisitantesDentro(Sige3AppBase.Database).FindAll(u => visitantes.Exists(v => v.UtilizadorID == u.UtilizadorID)).Count);
         }
     }
 }

@@ -19,6 +19,9 @@ namespace QuabeLor.Business
 
     public partial class PorteiroParams
     {
+        /// <summary>Ask for the vehicle's plate on manual entries.</summary>
+        public bool RegistaMatricula { get { return GetBool("RegistaMatricula"); } }
+
         /// <summary>Print a ticket for each visitor who enters.</summary>
         public bool ImprimeVisitante { get { return GetBool("ImprimeVisitante"); } }
 

@@ -2,14 +2,15 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using QuabeLor.Business.ControloAcessos.Results;
+using QuabeLor.Print;
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 {
     /// <summary>The visitor's ticket: who, when, the card and the reason of the visit.</summary>
     public static class PrintVisitante
     {
-        /// <summary>Prints the ticket of access on impressora, or on the default printer when null.</summary>
-        public static void Print(AccessResults access, string motivo, string obs, string impressora)
+        /// <summary>Prints the ticket on the settings' printer, or on the default printer when settings is null.</summary>
+        public static void Print(AccessResults access, string motivo, string obs, ReportSettings settings)
         {
             List<string> linhas = new List<string>();
             linhas.Add("Visitante");
@@ -30,8 +31,8 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
             {
                 doc.DocumentName = "Visitante " + access.Ut.NomeCompleto;
                 doc.PrintController = new StandardPrintController();
-                if (impressora != null)
-                    doc.PrinterSettings.PrinterName = impressora;
+                if (settings != null && settings.PrinterName != null)
+                    doc.PrinterSettings.PrinterName = settings.PrinterName;
                 doc.PrintPage += (s, e) =>
                 {
                     float y = e.MarginBounds.Top;
