@@ -166,6 +166,7 @@ CREATE TABLE motivos (
     tipo int NOT NULL,
     deleted int NOT NULL DEFAULT 0
 );
+
 -- Escort calls (issue 6/7 data): an adult asks at the gate for a pupil; finalizado 0 while open,
 -- else the state it was closed with; refutilizadoracesso: the access that closed it (0 for none).
 CREATE TABLE chamadas (
@@ -177,7 +178,42 @@ CREATE TABLE chamadas (
     datachamada timestamp NOT NULL,
     refutilizadoracesso bigint NOT NULL DEFAULT 0
 );
--- Visitors (issue 8): a visitor's details, card kinds, picture kinds, canteens, and the visitor settings.
+
+-- Card replacement: card kinds, the history of the cards given to each person, products and the
+-- lines charged to people's accounts.
+ALTER TABLE cartoes ADD COLUMN IF NOT EXISTS tipo integer NOT NULL DEFAULT 0;   -- CartaoTipos: 0 normal, 1 visitor, 2 replacement
+
+CREATE TABLE cartoes_historico (
+    cartaohistoricoid bigserial PRIMARY KEY,
+    refutilizador bigint NOT NULL,
+    cardnumber bigint NOT NULL,
+    data timestamp NOT NULL         -- when the card was given
+);
+CREATE INDEX ON cartoes_historico (refutilizador);
+
+CREATE TABLE produtos (
+    produtoid bigserial PRIMARY KEY,
+    nome text NOT NULL,
+    valor numeric(12,2) NOT NULL,   -- without VAT
+    iva numeric(5,2) NOT NULL       -- percent
+);
+
+CREATE TABLE cestos_compra_produtos (
+    cestocompraprodutosid bigserial PRIMARY KEY,
+    data timestamp NOT NULL,
+    refutilizador bigint NOT NULL,
+    facturado boolean NOT NULL,
+    obs text,
+    quantidade integer NOT NULL,
+    refproduto bigint NOT NULL REFERENCES produtos,
+    valor numeric(12,2) NOT NULL    -- with VAT
+);
+
+INSERT INTO params (key, value) VALUES
+    ('CartaoMaxDigitos', '10'),
+    ('CobraUtilizacaoDeCartaoSubstituicao', 'false');
+
+-- Visitors (issue 8): a visitor's details, picture kinds, canteens, and the visitor settings.
 ALTER TABLE utilizadores
     ADD COLUMN morada text,
     ADD COLUMN empresa text,
@@ -192,7 +228,6 @@ ALTER TABLE utilizadores
     ADD COLUMN bidataemissao date,
     ADD COLUMN sexo integer NOT NULL DEFAULT 0,         -- 1 Masculino, 2 Feminino
     ADD COLUMN refrefeitorio bigint NOT NULL DEFAULT 0;
-ALTER TABLE cartoes ADD COLUMN tipo integer NOT NULL DEFAULT 0;    -- 1 a visitor's card
 ALTER TABLE imagens ADD COLUMN tipo integer NOT NULL DEFAULT 0;    -- ImageTipos
 -- refposto: the station (posto) where the canteen serves, 0 for none.
 CREATE TABLE refeitorios (
