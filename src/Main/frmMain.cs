@@ -51,6 +51,14 @@ namespace QuabeLor.SIGE3.Porteiro
             Controls.Add(lblDia);
             resizer = new Resizer(pnlAutorizados, pnlNaoAutorizados, pnlConteudo);
             relogio = new horas(ref lblHora, ref lblDia);
+            try
+            {
+                QuabeLor.Hardware.CardReaders.Start(int.Parse(System.Configuration.ConfigurationManager.AppSettings["CardReaderPort"]));
+            }
+            catch (Exception e)
+            {
+                QuabeLor.Applications.MioApplicationBase.Log("Leitores de cartões: " + e.Message);
+            }
         }
 
         /// <summary>The station's clock, kept by horas from the database server's time.</summary>
