@@ -479,7 +479,7 @@ namespace QuabeLor.SIGE3.Porteiro.Visitantes
             }
             else if(rbEdit.Checked)
             {
-                mioWizard1.BackTo(mioPageNovo, true);
+                mioWizard1.NextTo(mioPageNovo, true);
             }
             else
             {
