@@ -213,6 +213,11 @@ INSERT INTO params (key, value) VALUES
     ('CartaoMaxDigitos', '10'),
     ('CobraUtilizacaoDeCartaoSubstituicao', 'false');
 
+-- Escorted exit (issue 7): the school year of a class (5 for "5º ano"), by which the escort wizard lists
+-- the classes, and a pupil's process number, shown in its list of pupils.
+ALTER TABLE turmas ADD COLUMN ano integer NOT NULL DEFAULT 0;
+ALTER TABLE utilizadores ADD COLUMN processo text;
+
 -- Visitors (issue 8): a visitor's details, picture kinds, canteens, and the visitor settings.
 ALTER TABLE utilizadores
     ADD COLUMN morada text,

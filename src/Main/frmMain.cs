@@ -1,8 +1,16 @@
 using System;
+using System.Configuration;
 using System.Drawing;
 using System.Windows.Forms;
+using QuabeLor.Applications;
 using QuabeLor.Forms.Common;
+using QuabeLor.Forms.Containers;
+using QuabeLor.Forms.Data;
+using QuabeLor.Forms.SIGE3;
+using QuabeLor.Hardware;
 using QuabeLor.SIGE3.Porteiro.Classes;
+using QuabeLor.SIGE3.Porteiro.Main;
+using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Porteiro
 {
@@ -26,6 +34,14 @@ namespace QuabeLor.SIGE3.Porteiro
         public static QuabeLor.SIGE3.Porteiro.Acessos.Acessos Acessos;
         Resizer resizer;
         horas relogio;
+        public MioDataGridSearch gridAcessos = new MioDataGridSearch();
+        public fotografia foto = new fotografia();
+        public MioLabel lblInfo = new MioLabel();
+        GridBase grid;
+        public MioGroupBox grpAutorizados = new MioGroupBox();
+        public GroupBox grpNaoAutorizados = new GroupBox();
+        internal lista_autorizados autorizados;
+        lista_nao_autorizados naoAutorizados;
 
         public frmMain()
         {
@@ -51,13 +67,95 @@ namespace QuabeLor.SIGE3.Porteiro
             Controls.Add(lblDia);
             resizer = new Resizer(pnlAutorizados, pnlNaoAutorizados, pnlConteudo);
             relogio = new horas(ref lblHora, ref lblDia);
+            InitConteudo();
+            grid = new GridBase(gridAcessos, foto, lblInfo);
+            grid.CarregaUltimosAcessos(true);
+            InitListas();
             try
             {
-                QuabeLor.Hardware.CardReaders.Start(int.Parse(System.Configuration.ConfigurationManager.AppSettings["CardReaderPort"]));
+                // The handler is static: taken off first so that it is added once however many
+                // times the form is made.
+                CardReaders.GateRead -= LeituraCartao;
+                CardReaders.GateRead += LeituraCartao;
+                CardReaders.Start(int.Parse(ConfigurationManager.AppSettings["CardReaderPort"]));
             }
             catch (Exception e)
             {
-                QuabeLor.Applications.MioApplicationBase.Log("Leitores de cartões: " + e.Message);
+                MioApplicationBase.Log("Leitores de cartões: " + e.Message);
+            }
+        }
+
+        /// <summary>The refused column (newest on top), whose photos open the manual entry.</summary>
+        public static lista_nao_autorizados NaoAutorizados
+        {
+            get { return instance.naoAutorizados; }
+        }
+
+        /// <summary>
+        /// The authorised strip and the refused column in their panels. lista_autorizados sets its
+        /// box's height from the width (five photos 1.2 times as tall as wide, plus 20 px): the
+        /// width is chosen so that this height fits the strip.
+        /// </summary>
+        void InitListas()
+        {
+            int altura = pnlAutorizados.ClientSize.Height;
+            grpAutorizados.Bounds = new Rectangle(0, 0, 5 * ((int)((altura - 20) / 1.2) + 10), altura);
+            grpAutorizados.Text = "Autorizados";
+            pnlAutorizados.Controls.Add(grpAutorizados);
+            grpNaoAutorizados.Bounds = pnlNaoAutorizados.ClientRectangle;
+            grpNaoAutorizados.Text = "Não autorizados";
+            pnlNaoAutorizados.Controls.Add(grpNaoAutorizados);
+            autorizados = new lista_autorizados(grpAutorizados);
+            naoAutorizados = new lista_nao_autorizados(grpNaoAutorizados);
+        }
+
+        /// <summary>
+        /// The content panel: the selected person's photo with their permissions at its right and
+        /// their authorised adults beside it, and the passages grid below, newest row on top.
+        /// </summary>
+        void InitConteudo()
+        {
+            int altura = pnlConteudo.ClientSize.Height * 45 / 100;
+            int largura = (int)(altura / 1.2);
+            foto.Bounds = new Rectangle(8, 8, largura * 2, altura);
+            foto.tamanho_foto = new SizeF(largura, altura);
+            foto.mostra_detalhes = true;
+            foto.cor_fundo_detalhe_1 = Color.White;
+            foto.cor_fundo_detalhe_2 = Color.LightGray;
+            lblInfo.AutoSize = false;
+            lblInfo.Bounds = new Rectangle(foto.Right + 8, 8, pnlConteudo.ClientSize.Width - foto.Right - 16, altura);
+            lblInfo.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            gridAcessos.Bounds = new Rectangle(8, altura + 16, pnlConteudo.ClientSize.Width - 16, pnlConteudo.ClientSize.Height - altura - 24);
+            gridAcessos.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            gridAcessos.ReadOnly = true;
+            gridAcessos.AllowUserToAddRows = false;
+            gridAcessos.AllowUserToDeleteRows = false;
+            gridAcessos.RowHeadersVisible = false;
+            gridAcessos.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            gridAcessos.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            gridAcessos.BackgroundColor = Color.White;
+            // GridBase inserts the rows as: in/out icon, group icon, name, date, access point, and
+            // the AccessResults last.
+            gridAcessos.Columns.Add(new DataGridViewImageColumn { FillWeight = 8 });
+            gridAcessos.Columns.Add(new DataGridViewImageColumn { FillWeight = 8 });
+            gridAcessos.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = MioResources.Nome, FillWeight = 50 });
+            gridAcessos.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Data", FillWeight = 24 });
+            gridAcessos.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Local", FillWeight = 24 });
+            gridAcessos.Columns.Add(new DataGridViewTextBoxColumn { Visible = false });
+            gridAcessos.CellFormatting += gridAcessos_CellFormatting;
+            pnlConteudo.Controls.Add(foto);
+            pnlConteudo.Controls.Add(lblInfo);
+            pnlConteudo.Controls.Add(gridAcessos);
+        }
+
+        /// <summary>The icons are drawn as images: Mono's image cells paint only an Image.</summary>
+        void gridAcessos_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            Icon icon = e.Value as Icon;
+            if (icon != null)
+            {
+                e.Value = icon.ToBitmap();
+                e.FormattingApplied = true;
             }
         }
 

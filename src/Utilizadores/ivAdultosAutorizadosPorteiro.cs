@@ -5,7 +5,6 @@ using QuabeLor.Business.Acessos.Acompanhados;
 using QuabeLor.Business.Parentescos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data;
-using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Resources.Properties;
 using QuabeLor.Sige3.Business;
