@@ -217,3 +217,34 @@ INSERT INTO params (key, value) VALUES
 -- the classes, and a pupil's process number, shown in its list of pupils.
 ALTER TABLE turmas ADD COLUMN ano integer NOT NULL DEFAULT 0;
 ALTER TABLE utilizadores ADD COLUMN processo text;
+
+-- Visitors (issue 8): a visitor's details, picture kinds, canteens, and the visitor settings.
+ALTER TABLE utilizadores
+    ADD COLUMN morada text,
+    ADD COLUMN empresa text,
+    ADD COLUMN nacionalidade text,
+    ADD COLUMN ncontribuinte text,
+    ADD COLUMN telemovel text,
+    ADD COLUMN email text,
+    ADD COLUMN codigopostal text,
+    ADD COLUMN localidade text,
+    ADD COLUMN obs text,
+    ADD COLUMN datanascimento date,
+    ADD COLUMN bidataemissao date,
+    ADD COLUMN sexo integer NOT NULL DEFAULT 0,         -- 1 Masculino, 2 Feminino
+    ADD COLUMN refrefeitorio bigint NOT NULL DEFAULT 0;
+ALTER TABLE imagens ADD COLUMN tipo integer NOT NULL DEFAULT 0;    -- ImageTipos
+-- refposto: the station (posto) where the canteen serves, 0 for none.
+CREATE TABLE refeitorios (
+    refeitorioid bigserial PRIMARY KEY,
+    nome text NOT NULL,
+    refposto bigint NOT NULL DEFAULT 0
+);
+INSERT INTO refeitorios (nome, refposto) VALUES ('Refeitório', 1);
+-- PorteiroParamsVisitante: the visitor's fields that must be filled, comma separated
+-- (Nacionalidade, DataNascimento, Bi, Empresa, Morada, Nif, Telefone).
+INSERT INTO params (key, value) VALUES
+    ('ImprimeVisitante', 'false'),
+    ('PorteiroParamsVisitante', 'Bi'),
+    ('ValidaNIF', 'true'),
+    ('RefeitorioDefault', '0');
