@@ -173,6 +173,7 @@ namespace QuabeLor.SIGE3.Porteiro
         {
             base.OnResize(e);
             if (resizer != null) resizer.Resize();
+            if (botoes != null) botoes.ResizePanel();
         }
     }
 }

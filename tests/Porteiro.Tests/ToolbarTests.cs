@@ -4,15 +4,19 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using QuabeLor.Business.Cartoes;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Forms.Common;
 using QuabeLor.SIGE3.Porteiro;
 using QuabeLor.SIGE3.Porteiro.Acessos;
+using QuabeLor.SIGE3.Porteiro.Main;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Strings;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
 namespace Porteiro.Tests
 {
-    /// <summary>The toolbar's own jobs: the people inside and opening a door.</summary>
+    /// <summary>The toolbar's buttons, and its own jobs: the people inside and opening a door.</summary>
     public class ToolbarTests
     {
         /// <summary>Runs accao on the form titled titulo once it is shown, while abrir shows it modally.</summary>
@@ -45,6 +49,33 @@ namespace Porteiro.Tests
             DateTime quando = Sige3AppBase.Now.AddHours(-1);
             foreach (AccessTypes sentido in sentidos)
                 AcessosRequests.Request(c, quando = quando.AddMinutes(1), sentido, Escola.Ponto);
+        }
+
+        [Fact]
+        public void AButtonRunsItsMethodOnlyWhenTheOperatorHoldsItsAction()
+        {
+            Sige3AppBase.Database.Execute("INSERT INTO operadores (nome, password) VALUES ('barra', md5('barra')) ON CONFLICT DO NOTHING;"
+                + " DELETE FROM operadores_accoes WHERE refoperador = (SELECT operadorid FROM operadores WHERE nome = 'barra');"
+                + " INSERT INTO operadores_accoes SELECT operadorid, 'Acessos.UtilizadoresDentro' FROM operadores WHERE nome = 'barra'");
+            Operador antes = Operador.Logado;
+            Operador.Logado = Operador.Login(Sige3AppBase.Database, "barra", "barra");
+            try
+            {
+                using (Form form = new Form())
+                {
+                    form.Controls.Add(new Botoes());
+                    form.Show();
+                    List<MioBotao> botoes = Todos<MioBotao>(form).ToList();
+                    Assert.False(botoes.Single(b => b.Text == MioResources.AbrirPorta).Enabled);
+                    bool mostrou = false;
+                    Com("Utilizadores dentro", f => { mostrou = true; f.Close(); }, botoes.Single(b => b.Text == MioResources.Utiliz_dentro).PerformClick);
+                    Assert.True(mostrou);
+                }
+            }
+            finally
+            {
+                Operador.Logado = antes;
+            }
         }
 
         [Fact]
