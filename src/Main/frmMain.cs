@@ -165,8 +165,9 @@ namespace QuabeLor.SIGE3.Porteiro
             get { return instance.relogio.hora_actual; }
         }
 
-        public static int MainWidth { get { return Screen.PrimaryScreen.WorkingArea.Width; } }
-        public static int HeightUtil { get { return Screen.PrimaryScreen.WorkingArea.Height; } }
+        /// <summary>The usable (client) size of the window, which the toolbar is placed in.</summary>
+        public static int MainWidth { get { return instance.ClientSize.Width; } }
+        public static int HeightUtil { get { return instance.ClientSize.Height; } }
         public static int MainMargin { get { return 10; } }
 
         protected override void OnResize(EventArgs e)
