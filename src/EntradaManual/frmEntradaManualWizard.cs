@@ -15,6 +15,7 @@ using QuabeLor.SIGE3.Porteiro.Utilizadores;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 using QuabeLor.Types.Enums2;
+using QuabeLor.Utils;
 
 namespace QuabeLor.SIGE3.Porteiro.EntradaManual
 {
