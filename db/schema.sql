@@ -40,7 +40,8 @@ CREATE TABLE acessos_pontos (
 CREATE TABLE imagens (
     imagemid bigserial PRIMARY KEY,
     nome text,
-    dados bytea NOT NULL
+    dados bytea NOT NULL,
+    tipo integer NOT NULL DEFAULT 0             -- ImageTipos
 );
 
 CREATE TABLE utilizadores (
@@ -48,7 +49,21 @@ CREATE TABLE utilizadores (
     nome text NOT NULL,
     nomecompleto text NOT NULL,
     bi text,
-    refimagem bigint NOT NULL DEFAULT 0
+    refimagem bigint NOT NULL DEFAULT 0,
+    processo text,                  -- a pupil's process number
+    morada text,
+    empresa text,
+    nacionalidade text,
+    ncontribuinte text,
+    telemovel text,
+    email text,
+    codigopostal text,
+    localidade text,
+    obs text,
+    datanascimento date,
+    bidataemissao date,
+    sexo integer NOT NULL DEFAULT 0,            -- 1 Masculino, 2 Feminino
+    refrefeitorio bigint NOT NULL DEFAULT 0
 );
 
 -- tipo: 1 Aluno, 2 Professor, 3 Funcionario, 4 Visitante; icone: the name of its icon.
@@ -67,7 +82,8 @@ CREATE TABLE utilizadores_grupos_membros (
 
 CREATE TABLE turmas (
     turmaid bigserial PRIMARY KEY,
-    nome text NOT NULL
+    nome text NOT NULL,
+    ano integer NOT NULL DEFAULT 0              -- the school year (5 for "5º ano")
 );
 
 -- A person's class and exit permissions in the school year.
@@ -99,7 +115,8 @@ CREATE TABLE cartoes (
     refutilizador bigint NOT NULL DEFAULT 0,
     isactivo boolean NOT NULL DEFAULT true,
     validadeactiva boolean NOT NULL DEFAULT false,
-    datavalidade timestamp
+    datavalidade timestamp,
+    tipo integer NOT NULL DEFAULT 0             -- CartaoTipos: 0 normal, 1 visitor, 2 replacement
 );
 
 CREATE TABLE parentescos (
@@ -113,7 +130,8 @@ CREATE TABLE acessos_acompanhados (
     refutilizadoracompanhante bigint NOT NULL REFERENCES utilizadores,
     refutilizadoracompanhado bigint NOT NULL REFERENCES utilizadores,
     refparentesco bigint NOT NULL DEFAULT 0,
-    datavalidade timestamp
+    datavalidade timestamp,
+    tipo integer NOT NULL DEFAULT 0             -- CartaoTipos: 0 normal, 1 visitor, 2 replacement
 );
 
 -- tipo: AccessTypes; resultado: AccessResults.Results; refacessolocal: the station (posto).
@@ -167,7 +185,7 @@ CREATE TABLE motivos (
     deleted int NOT NULL DEFAULT 0
 );
 
--- Escort calls (issue 6/7 data): an adult asks at the gate for a pupil; finalizado 0 while open,
+-- Escort calls: an adult asks at the gate for a pupil; finalizado 0 while open,
 -- else the state it was closed with; refutilizadoracesso: the access that closed it (0 for none).
 CREATE TABLE chamadas (
     chamadaid bigserial PRIMARY KEY,
@@ -179,9 +197,8 @@ CREATE TABLE chamadas (
     refutilizadoracesso bigint NOT NULL DEFAULT 0
 );
 
--- Card replacement: card kinds, the history of the cards given to each person, products and the
--- lines charged to people's accounts.
-ALTER TABLE cartoes ADD COLUMN IF NOT EXISTS tipo integer NOT NULL DEFAULT 0;   -- CartaoTipos: 0 normal, 1 visitor, 2 replacement
+-- Card replacement: the history of the cards given to each person, products and the lines charged
+-- to people's accounts.
 
 CREATE TABLE cartoes_historico (
     cartaohistoricoid bigserial PRIMARY KEY,
@@ -213,27 +230,7 @@ INSERT INTO params (key, value) VALUES
     ('CartaoMaxDigitos', '10'),
     ('CobraUtilizacaoDeCartaoSubstituicao', 'false');
 
--- Escorted exit (issue 7): the school year of a class (5 for "5º ano"), by which the escort wizard lists
--- the classes, and a pupil's process number, shown in its list of pupils.
-ALTER TABLE turmas ADD COLUMN ano integer NOT NULL DEFAULT 0;
-ALTER TABLE utilizadores ADD COLUMN processo text;
-
--- Visitors (issue 8): a visitor's details, picture kinds, canteens, and the visitor settings.
-ALTER TABLE utilizadores
-    ADD COLUMN morada text,
-    ADD COLUMN empresa text,
-    ADD COLUMN nacionalidade text,
-    ADD COLUMN ncontribuinte text,
-    ADD COLUMN telemovel text,
-    ADD COLUMN email text,
-    ADD COLUMN codigopostal text,
-    ADD COLUMN localidade text,
-    ADD COLUMN obs text,
-    ADD COLUMN datanascimento date,
-    ADD COLUMN bidataemissao date,
-    ADD COLUMN sexo integer NOT NULL DEFAULT 0,         -- 1 Masculino, 2 Feminino
-    ADD COLUMN refrefeitorio bigint NOT NULL DEFAULT 0;
-ALTER TABLE imagens ADD COLUMN tipo integer NOT NULL DEFAULT 0;    -- ImageTipos
+-- Visitors: canteens, and the visitor settings.
 -- refposto: the station (posto) where the canteen serves, 0 for none.
 CREATE TABLE refeitorios (
     refeitorioid bigserial PRIMARY KEY,
