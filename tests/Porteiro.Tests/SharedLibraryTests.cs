@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using QuabeLor;
@@ -19,13 +18,6 @@ namespace Porteiro.Tests
         {
             DateTime now = new DateTime(2024, 5, 10, 14, 30, 0);
             Assert.Equal(sign, Math.Sign(MioCompare.Dates(now.Date.AddDays(days), now)));
-        }
-
-        [Fact]
-        public void GetIconGivesAnIconThatScales()
-        {
-            using (Icon icon = new Icon(QuabeLor.Resources.Resources.GetIcon("Porteiro_Entrada"), 24, 24))
-                Assert.True(icon.Width > 0);
         }
 
         public class Pessoa

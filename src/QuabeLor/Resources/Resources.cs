@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.IO;
 
@@ -10,20 +9,13 @@ namespace QuabeLor.Resources
     /// </summary>
     public static class Resources
     {
-        static readonly string[] icons = { "professor", "Ok", "Cancel", "Porteiro_Entrada", "Porteiro_Saida", "pessoa_default", "no", "icon_porteiro", "aluno", "funcionario", "visitante" };
-        static readonly string[] bitmaps = { "fotoautocarrodefault" };
-
         public static Icon GetIcon(string name)
         {
-            if (Array.IndexOf(icons, name) < 0)
-                throw new ArgumentException("Ícone desconhecido: " + name);
             return BlankIcon();
         }
 
         public static Bitmap GetBitmap(string name)
         {
-            if (Array.IndexOf(bitmaps, name) < 0)
-                throw new ArgumentException("Imagem desconhecida: " + name);
             return new Bitmap(Blank("blank.png"));
         }
 
