@@ -9,6 +9,8 @@ using QuabeLor.SIGE3.Porteiro.Utilizadores;
 using QuabeLor.Sige3.Business;
 using Xunit;
 
+using static Porteiro.Tests.Janelas;
+
 namespace Porteiro.Tests
 {
     /// <summary>The person picker, the accesses of a person and the timetables, on people added here.</summary>
@@ -27,30 +29,6 @@ namespace Porteiro.Tests
                 + " c AS (INSERT INTO cartoes (cardnumber, refutilizador) SELECT @p3, utilizadorid FROM u) SELECT utilizadorid FROM u",
                 nome, grupo, turma, cartao));
             return Utilizador.GetByID(Sige3AppBase.Database, id);
-        }
-
-        static long Id(string sql, params object[] valores)
-        {
-            return Convert.ToInt64(Sige3AppBase.Database.Scalar(sql, valores));
-        }
-
-        /// <summary>Runs accao on the form titled titulo once it is shown, while abrir shows it modally.</summary>
-        static void Com(string titulo, Action<Form> accao)
-        {
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == titulo && f.Visible);
-                if (form == null) return;
-                timer.Stop();
-                accao(form);
-            };
-            timer.Start();
-        }
-
-        static IEnumerable<T> Todos<T>(Control c) where T : Control
-        {
-            return c.Controls.OfType<T>().Concat(c.Controls.Cast<Control>().SelectMany(Todos<T>));
         }
 
         /// <summary>The rows of the form's grid, cells joined by '|', then closes the form.</summary>

@@ -9,40 +9,19 @@ using QuabeLor.SIGE3.Porteiro.Utilizadores;
 using QuabeLor.Sige3.Business;
 using Xunit;
 
+using static Porteiro.Tests.Janelas;
+
 namespace Porteiro.Tests
 {
     /// <summary>The screens offered as public calls: authorised adults and the plate of an access.</summary>
     public class EcrasAvulsosTests
     {
-        static long Id(string sql, params object[] valores)
-        {
-            return Convert.ToInt64(Sige3AppBase.Database.Scalar(sql, valores));
-        }
 
         static Utilizador Pessoa(string nome, int grupo)
         {
             return Utilizador.GetByID(Sige3AppBase.Database, Id("WITH u AS (INSERT INTO utilizadores (nome, nomecompleto) VALUES (@p0, @p0) RETURNING utilizadorid),"
                 + " g AS (INSERT INTO utilizadores_grupos_membros SELECT utilizadorid, utilizadorgrupoid FROM u, utilizadores_grupos WHERE tipo = @p1)"
                 + " SELECT utilizadorid FROM u", nome + " " + Guid.NewGuid().ToString("N").Substring(0, 8), grupo));
-        }
-
-        /// <summary>Runs accao on the visible form titled titulo, once it is shown.</summary>
-        static void Com(string titulo, Action<Form> accao)
-        {
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == titulo && f.Visible);
-                if (form == null) return;
-                timer.Stop();
-                accao(form);
-            };
-            timer.Start();
-        }
-
-        static IEnumerable<T> Todos<T>(Control c) where T : Control
-        {
-            return c.Controls.OfType<T>().Concat(c.Controls.Cast<Control>().SelectMany(Todos<T>));
         }
 
         [Fact]

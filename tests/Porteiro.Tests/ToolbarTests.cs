@@ -14,6 +14,8 @@ using QuabeLor.Strings;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
+using static Porteiro.Tests.Janelas;
+
 namespace Porteiro.Tests
 {
     /// <summary>The toolbar's buttons, and its own jobs: the people inside and opening a door.</summary>
@@ -22,23 +24,8 @@ namespace Porteiro.Tests
         /// <summary>Runs accao on the form titled titulo once it is shown, while abrir shows it modally.</summary>
         static void Com(string titulo, Action<Form> accao, Action abrir)
         {
-            using (Timer timer = new Timer { Interval = 200 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == titulo && f.Visible);
-                    if (form == null) return;
-                    timer.Stop();
-                    accao(form);
-                };
-                timer.Start();
-                abrir();
-            }
-        }
-
-        static IEnumerable<T> Todos<T>(Control c) where T : Control
-        {
-            return c.Controls.OfType<T>().Concat(c.Controls.Cast<Control>().SelectMany(Todos<T>));
+            Janelas.Com(titulo, accao);
+            abrir();
         }
 
         /// <summary>A teacher with a card, named nome, who passes the gate in each direction given, a minute apart.</summary>
