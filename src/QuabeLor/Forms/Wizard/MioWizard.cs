@@ -15,7 +15,7 @@ namespace QuabeLor.Forms.Wizard
     public class MioWizard : UserControl
     {
         readonly List<MioWizardPage> pages = new List<MioWizardPage>();
-        readonly Panel barra = new Panel();
+        readonly FlowLayoutPanel barra = new FlowLayoutPanel();
         readonly MioBotao botBack = new MioBotao(), botNext = new MioBotao(), botCancel = new MioBotao();
         MioWizardPage atual;
         string fecharName = "Concluir";
@@ -25,24 +25,17 @@ namespace QuabeLor.Forms.Wizard
         {
             barra.Dock = DockStyle.Bottom;
             barra.Height = 40;
+            // Right to left: Cancelar at the right edge, then the next and back buttons.
+            barra.FlowDirection = FlowDirection.RightToLeft;
+            barra.Padding = new Padding(0, 3, 5, 0);
             botBack.Text = "Anterior";
             botCancel.Text = "Cancelar";
-            foreach (MioBotao b in new[] { botBack, botNext, botCancel })
+            foreach (MioBotao b in new[] { botCancel, botNext, botBack })
             {
                 b.Size = new Size(100, 28);
                 b.TextImageRelation = TextImageRelation.ImageBeforeText;
                 barra.Controls.Add(b);
             }
-            barra.Resize += delegate
-            {
-                int x = barra.Width - 8;
-                foreach (MioBotao b in new[] { botCancel, botNext, botBack })
-                {
-                    x -= b.Width;
-                    b.Location = new Point(x, 6);
-                    x -= 6;
-                }
-            };
             botNext.Click += delegate { Next(); };
             botBack.Click += delegate { Back(); };
             botCancel.Click += delegate { FindForm().Close(); };
