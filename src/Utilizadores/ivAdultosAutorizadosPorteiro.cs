@@ -57,7 +57,7 @@ namespace QuabeLor.SIGE3.Porteiro.Utilizadores
             // When the parent user is a pupil, the combo offers non-pupils as companions.
             // Otherwise it offers pupils to be accompanied. The two lists bind different value
             // members.
-            if ((ParentObject as Utilizador).IsTipo(UtilizadorTipos.Aluno))
+            if ((ParentObject as Utilizador)?.IsTipo(UtilizadorTipos.Aluno) == true)
             {
                 Title = MioResources.Acompanhante;
                 cbUtilizador.Bind(Item, "refUtilizadorAcompanhante", GetNotAlunos(), "UtilizadorID", "Nome");

@@ -91,10 +91,19 @@ namespace QuabeLor.Forms.NewForms
             // Pushes the bound values into Item before it is stored.
             ValidateChildren();
             DBEntityBase entity = (DBEntityBase)Item;
-            if (entity.ID == 0)
-                entity.Insert();
-            else
-                entity.Update();
+            try
+            {
+                if (entity.ID == 0)
+                    entity.Insert();
+                else
+                    entity.Update();
+            }
+            catch (Npgsql.PostgresException e)
+            {
+                // A row the database refuses is reported, and the screen stays open.
+                MsgBox.ShowError(e.MessageText);
+                return;
+            }
             ParentForm.DialogResult = DialogResult.OK;
         }
     }
