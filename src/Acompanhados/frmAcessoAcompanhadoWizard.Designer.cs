@@ -199,6 +199,7 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
             this.gridselectacompanhante.TabIndex = 6;
             this.gridselectacompanhante.TotalRecordsSTR = "Total Registos:";
             this.gridselectacompanhante.WaitingText = "Por favor aguarde...";
+            this.gridselectacompanhante.SelectionChanged += new System.EventHandler(this.gridselectacompanhante_SelectionChanged);
             // 
             // mioPanel1
             // 

@@ -72,6 +72,27 @@ namespace Porteiro.Tests
         }
 
         [Fact]
+        public void OnTheEscortListNextIsEnabledOnlyWhileAnEscortIsSelected()
+        {
+            Escolta(1);
+            new frmMain();
+            frmMain.SaidaAcompanhada();
+            frmAcessoAcompanhadoWizard w = Application.OpenForms.OfType<frmAcessoAcompanhadoWizard>().Single();
+            MioWizard wizard = (MioWizard)w.Controls.Find("mioWizard1", true)[0];
+            ((RadioButton)w.Controls.Find("mioRbAcompanhante", true)[0]).Checked = true;
+            wizard.ButtonNext.PerformClick();
+            DataGridView grid = (DataGridView)w.Controls.Find("gridselectacompanhante", true)[0];
+
+            grid.ClearSelection();
+            bool semAcompanhante = wizard.NextEnabled;
+            grid.Rows[0].Selected = true;
+            bool comAcompanhante = wizard.NextEnabled;
+            w.Close();
+            Assert.False(semAcompanhante);
+            Assert.True(comAcompanhante);
+        }
+
+        [Fact]
         public void ChamarInsertsACallForTheSelectedPupilAndSendsItToTheOtherStations()
         {
             TcpListener estacao = new TcpListener(IPAddress.Loopback, 0);

@@ -14,9 +14,10 @@ namespace QuabeLor.Forms.Common
             return s;
         }
 
-        /// <summary>The date in the given .NET format, or as dd-MM-yyyy with an empty one.</summary>
+        /// <summary>The date in the given .NET format, or as dd-MM-yyyy with an empty one; "" for a date not set.</summary>
         public static string DateToStr(DateTime date, string format = "")
         {
+            if (date == DateTime.MinValue) return "";
             return date.ToString(format == "" ? "dd-MM-yyyy" : format);
         }
 
