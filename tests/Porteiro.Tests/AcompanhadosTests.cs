@@ -39,12 +39,18 @@ namespace Porteiro.Tests
             CardReaders.Read("RFID;1;Saida;" + c.CardNumber);
         }
 
-        /// <summary>Opens the wizard from frmMain and reads the adult's card, up to the list of the adult's pupils.</summary>
-        static frmAcessoAcompanhadoWizard LeAdulto(Cartao adulto)
+        /// <summary>Opens the wizard from frmMain, as the toolbar's Saída acomp. does.</summary>
+        static frmAcessoAcompanhadoWizard Abre()
         {
             new frmMain();
             frmMain.SaidaAcompanhada();
-            frmAcessoAcompanhadoWizard w = Application.OpenForms.OfType<frmAcessoAcompanhadoWizard>().Single();
+            return Application.OpenForms.OfType<frmAcessoAcompanhadoWizard>().Single();
+        }
+
+        /// <summary>Opens the wizard and reads the adult's card, up to the list of the adult's pupils.</summary>
+        static frmAcessoAcompanhadoWizard LeAdulto(Cartao adulto)
+        {
+            frmAcessoAcompanhadoWizard w = Abre();
             Le(adulto);
             for (int i = 0; i < 500 && w.ListaAcessos.Count == 0; i++)
             {
@@ -75,9 +81,7 @@ namespace Porteiro.Tests
         public void OnTheEscortListNextIsEnabledOnlyWhileAnEscortIsSelected()
         {
             Escolta(1);
-            new frmMain();
-            frmMain.SaidaAcompanhada();
-            frmAcessoAcompanhadoWizard w = Application.OpenForms.OfType<frmAcessoAcompanhadoWizard>().Single();
+            frmAcessoAcompanhadoWizard w = Abre();
             MioWizard wizard = (MioWizard)w.Controls.Find("mioWizard1", true)[0];
             ((RadioButton)w.Controls.Find("mioRbAcompanhante", true)[0]).Checked = true;
             wizard.ButtonNext.PerformClick();
