@@ -42,9 +42,9 @@ namespace QuabeLor.SIGE3.Porteiro
             {
                 timer_Compara.Enabled = false;
                 DateTime server_horas = QuabeLor.Sige3.Business.Sige3AppBase.Now;
-                // Only the minute-of-hour fields are compared. The local clock is kept when its
-                // minute is strictly within five of the server's and is replaced otherwise.
-                if (hora_actual.Minute > server_horas.AddMinutes(-5).Minute && hora_actual.Minute < server_horas.AddMinutes(5).Minute)
+                // The local clock is kept when it is strictly within five minutes of the server's
+                // and is replaced otherwise.
+                if (hora_actual > server_horas.AddMinutes(-5) && hora_actual < server_horas.AddMinutes(5))
                 { }
                 else
                 {

@@ -177,6 +177,7 @@ namespace QuabeLor.SIGE3.Porteiro
                 lista_pessoas[maximo_pessoas].Dispose();
                 lista_pessoas.RemoveAt(maximo_pessoas);
             }
+            _control.ResumeLayout(false);
         }
 
         private void Mover()

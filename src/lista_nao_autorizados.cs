@@ -161,6 +161,7 @@ namespace QuabeLor.SIGE3.Porteiro
                 _control.SuspendLayout();
                 move = true;
                 Mover();
+                _control.ResumeLayout();
                 // Blocks here, pumping messages, until the timer-driven scroll finishes and Mover
                 // clears the move flag.
                 while (move)
@@ -186,6 +187,7 @@ namespace QuabeLor.SIGE3.Porteiro
             _control.SuspendLayout();
             move = true;
             Mover();
+            _control.ResumeLayout();
             while (move)
                 MioApplication.DoEvents();
             // Trimming applies only to new people; a re-added person took the place of their own

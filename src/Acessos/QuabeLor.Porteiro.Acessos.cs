@@ -43,7 +43,7 @@ namespace QuabeLor.SIGE3.Porteiro.Acessos
         public delegate void mNewAccess(AccessResults access);
         public void NewAcesso(AccessResults access)
         {
-            if (access != null && access.UserAccessResults != null)
+            if (access != null && access.UserAccessResults != null && !frmMain.Form.InvokeRequired)
                 NotificacaoVisitantes.Post(access.UserAccessResults.Ut);
             // AddAutorizado and AddNaoAutorizado touch form controls, so the call is re-run on the
             // UI thread; Invoke blocks the caller until it completes.

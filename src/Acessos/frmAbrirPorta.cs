@@ -35,11 +35,13 @@ namespace QuabeLor.SIGE3.Porteiro.Acessos
 
 		internal static AccessResults Run()
 		{
-			frmAbrirPorta f = new frmAbrirPorta();
-            // Any close other than an Entrada or Saída click yields null, so callers must handle
-            // null.
-            if (f.ShowDialog() != DialogResult.OK) return null;
-			return new AccessResults(AccessResults.Results.OK, f.Tipo, f.AP, SemaforoTipos.Off);
+			using (frmAbrirPorta f = new frmAbrirPorta())
+			{
+				// Any close other than an Entrada or Saída click yields null, so callers must handle
+				// null.
+				if (f.ShowDialog() != DialogResult.OK) return null;
+				return new AccessResults(AccessResults.Results.OK, f.Tipo, f.AP, SemaforoTipos.Off);
+			}
 		}
 
 		private void frmAbrirPorta_Load(object sender, EventArgs e)

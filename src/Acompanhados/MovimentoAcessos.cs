@@ -87,10 +87,9 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
         public String Nome
         {
             get {
-                // Only the pupil is checked for null here, so with the filter off a missing adult
-                // still reaches Adulto.Nome.
+                // With the filter off the adult's name is shown, empty when the adult is missing.
                 if (Utilizador == null) return "";
-                else if (!FiltroAcompanhante) return Adulto.Nome;
+                else if (!FiltroAcompanhante) return NomeAdulto;
                 else return Utilizador.Nome;
             }
         }

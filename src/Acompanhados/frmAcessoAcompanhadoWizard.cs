@@ -217,27 +217,31 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
         private void frmAcessoAcompanhadoWizard_FormClosing(object sender, FormClosingEventArgs e)
         {
             tmrlercartao.Enabled = false;
+            if (tmrFormClose != null) tmrFormClose.Dispose();
             if (_result == null) _result = new AcessosAcompanhadosResult(AcessosAcompanhadosResult.Results.Cancel);
             RaiseError(_result);
         }
 
         /// <summary>
-        /// The timer is disabled while a read is processed, so a slow lookup cannot run twice. The
-        /// read user is cleared afterwards, so each card read is handled once. Reads that arrive on
-        /// the class and pupil pages are discarded.
+        /// The timer is disabled while a read is processed, so a slow lookup cannot run twice, and
+        /// stays off once the read closes the form. The read user is taken before it is handled, so
+        /// each card read is handled once and a read stored meanwhile waits for the next tick. Reads
+        /// that arrive on the class and pupil pages are discarded.
         /// </summary>
         private void tmrlercartao_Tick(object sender, EventArgs e)
         {
             tmrlercartao.Enabled = false;
-            if (_utilizadorlido != null)
+            Utilizador lido = _utilizadorlido;
+            _utilizadorlido = null;
+            if (lido != null)
             {
                 switch (_PaginaActual)
                 {
                     case PaginaActual.mioPageFim:
-                        SeleccionaUtilizador(_utilizadorlido);
+                        SeleccionaUtilizador(lido);
                         break;
                     case PaginaActual.PesquisarCartao:
-                        SetByUtilizador(_utilizadorlido);
+                        SetByUtilizador(lido);
                         break;
                     case PaginaActual.PageEscolherAcompanhados1:
 
@@ -247,8 +251,7 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
 
                 }
             }
-            _utilizadorlido = null;
-            tmrlercartao.Enabled = true;
+            tmrlercartao.Enabled = !IsDisposed;
         }
         #endregion
 
@@ -679,6 +682,8 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
             gridselected.WaitingText = MioResources.PorFavorAguarde;
 
             //Eventos
+            gridselected.CellContentClick -= gridselected_CellContentClick;
+            gridselected.CellContentClick -= gridselecteda_acomp_CellContentClick;
             gridselected.CellContentClick += gridselecteda_acomp_CellContentClick;
         }
        
@@ -764,6 +769,8 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
             gridselected.WaitingText = MioResources.PorFavorAguarde;
 
             //Eventos
+            gridselected.CellContentClick -= gridselected_CellContentClick;
+            gridselected.CellContentClick -= gridselecteda_acomp_CellContentClick;
             gridselected.CellContentClick += gridselected_CellContentClick;
         }
 
@@ -1068,6 +1075,14 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
                 // this mode, as GetListaAcessosSelected shows.
                 if (miorbCartao.Checked && MioApplication.SIGE.Porteiro.Params.ChamaTodosAcompanhadosAutomaticamente)
                 {
+                    // A number typed by hand has no reader, so the manual gate location must be set.
+                    if ((_bi == null || _bi.AcessoPonto == null) && MioApplication.SIGE.Porteiro.Params.PorteiroLocalManual == null)
+                    {
+                        ClearListaAcessos();
+                        MsgBox.GoPOS(MsgTipo.Error, MioResources.ENecessarioConfigurarOLocalParaAcessosManuais, MsgBots.Ok);
+                        mioWizard1.BackTo(mioPesquisarCartao);
+                        return;
+                    }
                  MioApplication.Log(ListaAcessosSelected.Count.ToString(), EventLogEntryType.Error);
                 for (int pos = 0; pos < ListaAcessosSelected.Count; pos++)
                 {
@@ -1219,7 +1234,7 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
                         if (!ExisteSeleccionado())
                         {
                             ListaAcessos[pos].Seleccionado = true;
-                            gridselected[2, pos].Value = true;
+                            gridselected[3, pos].Value = true;
                             gridselected.Refresh();
                         }
                     }
@@ -1267,9 +1282,9 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
             if (c.Utilizador != null)
             {
                 _utilizadorlido = c.Utilizador;
-                // With the timeout option on, every read with a user starts a 6000 ms timer. When
-                // it fires, the form closes with whatever is selected at that moment.
-                if (MioApplication.SIGE.Porteiro.Params.TimeoutAcessosAcompanhados)
+                // With the timeout option on, the first read with a user starts a 6000 ms timer.
+                // When it fires, the form closes with whatever is selected at that moment.
+                if (MioApplication.SIGE.Porteiro.Params.TimeoutAcessosAcompanhados && tmrFormClose == null)
                 {
                     tmrFormClose = new System.Windows.Forms.Timer();
                     tmrFormClose.Interval = 6000;

@@ -67,6 +67,7 @@ namespace QuabeLor.SIGE3.Porteiro.Utilizadores
             else
                 _utilizador = null;
 
+            screen.Dispose();
             return res;
         }
 

@@ -53,7 +53,7 @@ namespace QuabeLor.SIGE3.Porteiro.Utilizadores
             if (isAluno)
                 return Show<lvAdultosAutorizadosPorteiro, Utilizador>(u => AcessosAcompanhadosList.GetByUser(u), user, user, MioResources.Acompanhantes);
             else
-                return Show<lvAdultosAutorizadosPorteiro, Utilizador>(u => AcessosAcompanhadosList.GetByUser(u), user, user, MioResources.Acompanhantes);
+                return Show<lvAdultosAutorizadosPorteiro, Utilizador>(u => AcessosAcompanhadosList.GetByUser(u), user, user, MioResources.Acompanhados);
         }
 
 

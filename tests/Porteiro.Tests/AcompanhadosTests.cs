@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using QuabeLor.Business.Cartoes;
@@ -47,18 +48,29 @@ namespace Porteiro.Tests
             return Application.OpenForms.OfType<frmAcessoAcompanhadoWizard>().Single();
         }
 
+        /// <summary>Runs the wizard's timers until feito holds, for up to ten seconds.</summary>
+        static void Espera(Func<bool> feito)
+        {
+            for (int i = 0; i < 500 && !feito(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
         /// <summary>Opens the wizard and reads the adult's card, up to the list of the adult's pupils.</summary>
         static frmAcessoAcompanhadoWizard LeAdulto(Cartao adulto)
         {
             frmAcessoAcompanhadoWizard w = Abre();
             Le(adulto);
-            for (int i = 0; i < 500 && w.ListaAcessos.Count == 0; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+            Espera(() => w.ListaAcessos.Count > 0);
             Assert.NotEmpty(w.ListaAcessos);
             return w;
+        }
+
+        static long Chamadas(Cartao adulto)
+        {
+            return (long)Sige3AppBase.Database.Scalar("SELECT count(*) FROM chamadas WHERE refacompanhante = @p0", adulto.refUtilizador);
         }
 
         [Fact]
@@ -94,6 +106,55 @@ namespace Porteiro.Tests
             w.Close();
             Assert.False(semAcompanhante);
             Assert.True(comAcompanhante);
+        }
+
+        [Fact]
+        public void ACardReadWhileAnAlertIsShownIsHandledAfterIt()
+        {
+            Cartao[] c = Escolta(1);
+            Cartao outro = Escola.NovoCartao(UtilizadorGrupoTipos.Professor, "");
+            frmAcessoAcompanhadoWizard w = Abre();
+            bool alerta = false;
+            Janelas.Com("Alerta", f => { alerta = true; Le(c[0]); f.Close(); });
+            Le(outro);
+            Espera(() => w.ListaAcessos.Count > 0);
+            int linhas = w.ListaAcessos.Count;
+            w.Close();
+            Assert.True(alerta);
+            Assert.Equal(1, linhas);
+        }
+
+        /// <summary>With automatic calls, the adult's card calls each of the adult's pupils and ends the wizard.</summary>
+        [Fact]
+        public void WithAutomaticCallsATypedCardNeedsTheManualPointAndAGateReadCallsEveryPupil()
+        {
+            Sige3AppBase.Database.Execute("INSERT INTO params (key, value) VALUES ('ChamaTodosAcompanhadosAutomaticamente', 'true'),"
+                + " ('TimeoutAcessosAcompanhados', 'true'); DELETE FROM params WHERE key = 'PorteiroLocalManual'");
+            try
+            {
+                Cartao[] c = Escolta(2);
+                frmAcessoAcompanhadoWizard w = Abre();
+                w.Controls.Find("tbNumeroCartao", true)[0].Text = c[0].CardNumber.ToString();
+                bool erro = false;
+                Janelas.Com("Erro", f => { erro = true; f.Close(); });
+                ((MioWizard)w.Controls.Find("mioWizard1", true)[0]).ButtonNext.PerformClick();
+                Assert.True(erro);
+                Assert.False(w.IsDisposed);
+                Assert.Equal(0, Chamadas(c[0]));
+
+                Le(c[0]);
+                Espera(() => w.IsDisposed);
+                Assert.True(w.IsDisposed);
+                Assert.Equal(2, Chamadas(c[0]));
+                foreach (string timer in new[] { "tmrlercartao", "tmrFormClose" })
+                    Assert.False(((System.Windows.Forms.Timer)typeof(frmAcessoAcompanhadoWizard)
+                        .GetField(timer, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w)).Enabled);
+            }
+            finally
+            {
+                Sige3AppBase.Database.Execute("DELETE FROM params WHERE key IN ('ChamaTodosAcompanhadosAutomaticamente', 'TimeoutAcessosAcompanhados');"
+                    + " INSERT INTO params (key, value) VALUES ('PorteiroLocalManual', '1')");
+            }
         }
 
         [Fact]

@@ -15,6 +15,7 @@ namespace QuabeLor.Strings
         public static string AcessosVisitantes { get { return "Acessos de visitantes"; } }
         public static string Acompanhada { get { return "Saída acompanhada"; } }
         public static string Acompanhado { get { return "Acompanhado"; } }
+        public static string Acompanhados { get { return "Acompanhados"; } }
         public static string Acompanhante { get { return "Acompanhante"; } }
         public static string Acompanhantes { get { return "Acompanhantes"; } }
         public static string AdultoValidadeExpirada { get { return "A autorização do adulto {0} expirou."; } }

@@ -42,7 +42,7 @@ namespace QuabeLor.BELBEREX.Porteiro
             }
 
             last = DateTime.Now;
-            text += char.ConvertFromUtf32(wparam);
+            if (wparam != 013) text += char.ConvertFromUtf32(wparam);
          }
 
          return false;
