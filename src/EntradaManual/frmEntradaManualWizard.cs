@@ -311,6 +311,8 @@ namespace QuabeLor.SIGE3.Porteiro.EntradaManual
             bi.Text = ut1.BI;
             if (ut1.ImagemBmp != null)
                 foto_pessoa.imagem = ut1.ImagemBmp.Clone() as Bitmap;
+            else
+                foto_pessoa.imagem = null;
         }
 
         private void limpa_dados_utilizador()
@@ -394,8 +396,8 @@ namespace QuabeLor.SIGE3.Porteiro.EntradaManual
         {
             MotivoList listaMotivosTipo = new MotivoList(Sige3AppBase.Database);
             listaMotivosTipo.SelectByNomeTipo(p, MotivoTipos.GENERICO);
-            // A reason whose name already exists for GENERICO is not saved again.
-            if (listaMotivosTipo.Count != 0)
+            // An empty reason, or one whose name already exists for GENERICO, is not saved.
+            if (listaMotivosTipo.Count != 0 || String.IsNullOrEmpty(p))
                 return;
 
             Motivo novoMotivo = new Motivo(Sige3AppBase.Database);
@@ -434,9 +436,11 @@ namespace QuabeLor.SIGE3.Porteiro.EntradaManual
         /// </summary>
         public static EntradaManualResult Run(Utilizador ut)
         {
-            frmEntradaManualWizard f = new frmEntradaManualWizard(ut);
-            f.ShowDialog();
-            return f.result;
+            using (frmEntradaManualWizard f = new frmEntradaManualWizard(ut))
+            {
+                f.ShowDialog();
+                return f.result;
+            }
         }
 
         private void botHorario_Click(object sender, EventArgs e)

@@ -46,6 +46,7 @@ namespace QuabeLor.SIGE3.Porteiro.Forms
         private frmGridCartoesLivres(Tipos tipo) : this()
         {
             _tipo = tipo;
+            if (tipo == Tipos.Visitante) Text = QuabeLor.Strings.MioResources.CartoesLivres;
             InitGrid();
             InitCommands();
         }
@@ -168,16 +169,18 @@ namespace QuabeLor.SIGE3.Porteiro.Forms
         
         /// <summary>
         /// Shows the free replacement cards modally. Returns the chosen number, or "" on cancel or
-        /// no selection. A closed modal form is hidden, not disposed, so its selection can still be
-        /// read here.
+        /// no selection. A closed modal form is hidden, not disposed, so its selection is read here
+        /// before the form is disposed.
         /// </summary>
         public static string RunSubstituicao()
         {
-            frmGridCartoesLivres f = new frmGridCartoesLivres(Tipos.Substituicao);
-            if (f.ShowDialog() == DialogResult.OK)
-                return  f.SelectedCardNumber();
-            else
-                return "";
+            using (frmGridCartoesLivres f = new frmGridCartoesLivres(Tipos.Substituicao))
+            {
+                if (f.ShowDialog() == DialogResult.OK)
+                    return  f.SelectedCardNumber();
+                else
+                    return "";
+            }
         }
 
         /// <summary>
@@ -185,11 +188,13 @@ namespace QuabeLor.SIGE3.Porteiro.Forms
         /// </summary>
         public static Cartao RunVisitantes()
         {
-            frmGridCartoesLivres f = new frmGridCartoesLivres(Tipos.Visitante);
-            if (f.ShowDialog() == DialogResult.OK)
-                return f.SelectedCard() ;
-            else
-                return null;
+            using (frmGridCartoesLivres f = new frmGridCartoesLivres(Tipos.Visitante))
+            {
+                if (f.ShowDialog() == DialogResult.OK)
+                    return f.SelectedCard() ;
+                else
+                    return null;
+            }
         }
 
         /// <summary>

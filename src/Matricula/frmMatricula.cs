@@ -34,6 +34,9 @@ namespace QuabeLor.SIGE3.Porteiro.Matricula
 
             UtilizadorAcessoList uartl = new UtilizadorAcessoList(Sige3AppBase.Database);
             uartl.SelectByUtilizadordata(ut, data);
+            // A day without an access, which the plate is kept with, opens none either.
+            if (uartl.Count == 0)
+                return;
 
             UtilizadorAcessoInfoList reginfol = new UtilizadorAcessoInfoList(Sige3AppBase.Database);
             if (uartl.Count > 0)
@@ -49,6 +52,7 @@ namespace QuabeLor.SIGE3.Porteiro.Matricula
             
             frmMatricula frm = new frmMatricula(regInfo);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnOk_Click(object sender, EventArgs e)

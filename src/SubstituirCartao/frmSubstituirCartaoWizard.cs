@@ -149,6 +149,8 @@ namespace QuabeLor.SIGE3.Porteiro.SubstituirCartao
                 if (u.Cartao == null)
                 {
                     this.txtcard_number.Text = "";
+                    // No lookup follows the emptied box, so the message stays.
+                    temporizador_pesquisas.stop_timer();
                     lbl_utilizador_nao_existe.Text = MioResources.UtilizadorSemCartaoAtribuido;
                     return;
                 }
@@ -361,6 +363,7 @@ namespace QuabeLor.SIGE3.Porteiro.SubstituirCartao
             {
                 MsgBox.Go(MsgTipo.Alerta, MioResources.CartaoNaoExiste, MsgBots.Ok);
                 novo_cartao.Focus();
+                return;
             }
             
             
@@ -499,6 +502,7 @@ namespace QuabeLor.SIGE3.Porteiro.SubstituirCartao
             form = new frmSubstituirCartaoWizard();
 
             form.ShowDialog();
+            form.Dispose();
         }
 
     }

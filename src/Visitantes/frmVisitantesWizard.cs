@@ -110,25 +110,27 @@ namespace QuabeLor.SIGE3.Porteiro.Visitantes
         /// </summary>
         public static VisitanteSearchResult Run()
         {
-            frmVisitantesWizard frm = new frmVisitantesWizard();
-            if (frm.ShowDialog() != DialogResult.OK)
-                return new VisitanteSearchResult(VisitanteSearchResult.Results.Cancel);
-
-            if (frm.Motivo != "")
+            using (frmVisitantesWizard frm = new frmVisitantesWizard())
             {
-                frm.GravaMotivo(frm.Motivo);
-            }
+                if (frm.ShowDialog() != DialogResult.OK)
+                    return new VisitanteSearchResult(VisitanteSearchResult.Results.Cancel);
 
-            UtilizadorList res = new UtilizadorList(Sige3AppBase.Database);
-            // On exit this list holds every visitor chosen to leave. On entry it stays empty, and
-            // the one utilizador is wrapped in a list, even when it is null.
-            if (frm.VisitantesDentroSaida.Count > 0)
-                return new VisitanteSearchResult(frm.VisitantesDentroSaida, frm.Tipo, frm.Motivo, frm.Obs, frm.Info);
+                if (frm.Motivo != "")
+                {
+                    frm.GravaMotivo(frm.Motivo);
+                }
 
-            else
-            {
-                res.Add(frm.utilizador);
-                return new VisitanteSearchResult(res, frm.Tipo, frm.Motivo, frm.Obs, frm.Info);
+                UtilizadorList res = new UtilizadorList(Sige3AppBase.Database);
+                // On exit this list holds every visitor chosen to leave. On entry it stays empty, and
+                // the one utilizador is wrapped in a list, even when it is null.
+                if (frm.VisitantesDentroSaida.Count > 0)
+                    return new VisitanteSearchResult(frm.VisitantesDentroSaida, frm.Tipo, frm.Motivo, frm.Obs, frm.Info);
+
+                else
+                {
+                    res.Add(frm.utilizador);
+                    return new VisitanteSearchResult(res, frm.Tipo, frm.Motivo, frm.Obs, frm.Info);
+                }
             }
         }
 
@@ -733,10 +735,11 @@ namespace QuabeLor.SIGE3.Porteiro.Visitantes
 
             }
 
-            if (gridVisitantesDentro.Rows.Count == 0)
+            if (CartaoCidadaoLido || gridVisitantesDentro.Rows.Count == 0)
                 return;
 
-            // gridVisitantesDentro allows multi-select, so several visitors can leave in one run.
+            // Without a card read, gridVisitantesDentro allows multi-select, so several visitors
+            // can leave in one run.
             foreach (DataGridViewRow row in gridVisitantesDentro.SelectedRows)
                 VisitantesDentroSaida.Add(row.DataBoundItem as Utilizador);
         }
@@ -816,7 +819,7 @@ namespace QuabeLor.SIGE3.Porteiro.Visitantes
 
 		/// <summary>
 		/// Writes the form back into utilizador. Nome and NomeCompleto both take tbNome, and the
-		/// date picker fills BIDataEmissao, the same field PreencheDadosUtilizador reads back.
+		/// date picker fills DataNascimento, the same field PreencheDadosUtilizador reads back.
 		/// </summary>
 		private void UpdateUser()
 		{
@@ -827,7 +830,7 @@ namespace QuabeLor.SIGE3.Porteiro.Visitantes
             utilizador.Empresa = tbEmpresa.Text;
             utilizador.BI = tbBI.Text;
             utilizador.Nacionalidade = tbNacionalidade.Text;
-            utilizador.BIDataEmissao = tbDataNascimento.Value;
+            utilizador.DataNascimento = tbDataNascimento.Value;
             utilizador.Telemovel = tbTelefone.Text;
             
             // Canteen fallback order: configured default, then this station's first point, then
@@ -1138,7 +1141,7 @@ namespace QuabeLor.SIGE3.Porteiro.Visitantes
             tbTelefone.Text = utilizador.Telemovel;
             tbBI.Text = utilizador.BI;
             tbNif.Text = utilizador.NContribuinte;
-            tbDataNascimento.Value = utilizador.BIDataEmissao;
+            tbDataNascimento.Value = utilizador.DataNascimento;
             tbNacionalidade.Text = utilizador.Nacionalidade;
         }
 

@@ -74,5 +74,15 @@ namespace Porteiro.Tests
             Assert.Equal("12-BC-34", string.Join(";", Sige3AppBase.Database.Select("SELECT matricula FROM utilizadores_acessos_info i JOIN utilizadores_acessos a"
                 + " ON a.utilizadoracessoid = i.refutilizadoracesso WHERE a.refutilizador = @p0", ut.UtilizadorID).Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
         }
+
+        [Fact]
+        public void NoPlateIsAskedForADayWithoutAccess()
+        {
+            Utilizador ut = Pessoa("Peão", 3);
+            bool pedida = false;
+            using (Com("Matrícula", f => { pedida = true; f.Close(); }))
+                frmMatricula.Run(ut, new DateTime(2030, 1, 11, 17, 30, 0));
+            Assert.False(pedida);
+        }
     }
 }

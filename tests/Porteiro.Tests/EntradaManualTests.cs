@@ -1,7 +1,11 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using QuabeLor.Business.Cartoes;
+using QuabeLor.Business.Images;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Forms.SIGE3;
 using QuabeLor.SIGE3.Porteiro;
 using QuabeLor.SIGE3.Porteiro.EntradaManual;
 using QuabeLor.Sige3.Business;
@@ -12,8 +16,8 @@ namespace Porteiro.Tests
 {
     public class EntradaManualTests
     {
-        /// <summary>Runs frmMain.EntradaManual(ut), typing the reason and the plate into its wizard and finishing it.</summary>
-        static void Registar(Utilizador ut, string motivo, string matricula)
+        /// <summary>Runs frmMain.EntradaManual(ut), handing its wizard to accao once it is shown, and closes it if still open.</summary>
+        static void NoAssistente(Utilizador ut, Action<frmEntradaManualWizard> accao)
         {
             using (Timer t = new Timer { Interval = 300 })
             {
@@ -22,16 +26,25 @@ namespace Porteiro.Tests
                     frmEntradaManualWizard f = Application.OpenForms.OfType<frmEntradaManualWizard>().FirstOrDefault();
                     if (f == null) return;
                     t.Stop();
-                    Button next = (Button)f.AcceptButton;
-                    next.PerformClick();
-                    f.Controls.Find("combo_motivo", true)[0].Text = motivo;
-                    f.Controls.Find("tbMatricula", true)[0].Text = matricula;
-                    next.PerformClick();
+                    accao(f);
                     if (f.Visible) f.Close();
                 };
                 t.Start();
                 frmMain.EntradaManual(ut);
             }
+        }
+
+        /// <summary>Runs frmMain.EntradaManual(ut), typing the reason and the plate into its wizard and finishing it.</summary>
+        static void Registar(Utilizador ut, string motivo, string matricula)
+        {
+            NoAssistente(ut, f =>
+            {
+                Button next = (Button)f.AcceptButton;
+                next.PerformClick();
+                f.Controls.Find("combo_motivo", true)[0].Text = motivo;
+                f.Controls.Find("tbMatricula", true)[0].Text = matricula;
+                next.PerformClick();
+            });
         }
 
         [Fact]
@@ -57,6 +70,33 @@ namespace Porteiro.Tests
             {
                 Sige3AppBase.Database.Execute("DELETE FROM params WHERE key = 'RegistaMatricula'");
             }
+        }
+
+        [Fact]
+        public void ACardWhoseHolderHasNoPhotoClearsThePhotoShownBefore()
+        {
+            new frmMain();
+            Utilizador comFoto = Escola.NovoCartao(UtilizadorGrupoTipos.Professor, "").Utilizador;
+            Imagem imagem = new Imagem(Sige3AppBase.Database) { Image = new Bitmap(4, 4) };
+            imagem.Insert();
+            Sige3AppBase.Database.Execute("UPDATE utilizadores SET refimagem = @p0 WHERE utilizadorid = @p1", imagem.ImagemID, comFoto.UtilizadorID);
+            Cartao semFoto = Escola.NovoCartao(UtilizadorGrupoTipos.Professor, "");
+            Image antes = null, depois = null;
+            NoAssistente(Utilizador.GetByID(Sige3AppBase.Database, comFoto.UtilizadorID), f =>
+            {
+                fotografia foto = (fotografia)f.Controls.Find("foto_pessoa", true)[0];
+                antes = foto.imagem;
+                f.Controls.Find("cartao_num", true)[0].Text = semFoto.CardNumber.ToString();
+                Control numero = f.Controls.Find("numero", true)[0];
+                for (int i = 0; i < 250 && numero.Text != semFoto.CardNumber.ToString(); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                depois = foto.imagem;
+            });
+            Assert.NotNull(antes);
+            Assert.Null(depois);
         }
     }
 }

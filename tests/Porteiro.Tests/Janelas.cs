@@ -9,8 +9,8 @@ namespace Porteiro.Tests
     /// <summary>What the tests that drive the program's dialogs share.</summary>
     static class Janelas
     {
-        /// <summary>Runs accao on the visible form titled titulo, once it is shown.</summary>
-        public static void Com(string titulo, Action<Form> accao)
+        /// <summary>Runs accao on the visible form titled titulo, once it is shown; disposing the timer given back gives up.</summary>
+        public static Timer Com(string titulo, Action<Form> accao)
         {
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -21,6 +21,7 @@ namespace Porteiro.Tests
                 accao(form);
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>Every control of type T inside c, at any depth.</summary>

@@ -93,18 +93,24 @@ namespace Porteiro.Tests
             return ComDialogos(action, f => f.Close());
         }
 
+        /// <summary>Shows the wizard, reads the holder's card on page one and goes on to the page of the new card.</summary>
+        static MioWizard NaPaginaDoNovo(frmSubstituirCartaoWizard w, Cartao antigo)
+        {
+            MioWizard wizard = Controlo<MioWizard>(w, "mioWizard1");
+            w.Show();
+            Controlo<TextBox>(w, "txtcard_number").Text = antigo.CardNumber.ToString();
+            Espera(() => wizard.NextEnabled);
+            wizard.ButtonNext.PerformClick();
+            return wizard;
+        }
+
         [Fact]
         public void TheHoldersReplacementCardIsGivenRecordedAndCharged()
         {
             Cartao antigo = DePessoa();
             Cartao novo = Novo(CartaoTipos.Substituicao);
             frmSubstituirCartaoWizard w = new frmSubstituirCartaoWizard();
-            MioWizard wizard = Controlo<MioWizard>(w, "mioWizard1");
-            w.Show();
-
-            Controlo<TextBox>(w, "txtcard_number").Text = antigo.CardNumber.ToString();
-            Espera(() => wizard.NextEnabled);
-            wizard.ButtonNext.PerformClick();
+            MioWizard wizard = NaPaginaDoNovo(w, antigo);
             Controlo<TextBox>(w, "novo_cartao").Text = novo.CardNumber.ToString();
             Espera(() => wizard.NextEnabled);
             Assert.Equal(new[] { "Informação" }, Mensagens(() => wizard.ButtonNext.PerformClick()));
@@ -152,11 +158,7 @@ namespace Porteiro.Tests
             Cartao antigo = DePessoa();
             long numeroNovo = tipo.HasValue ? (atribuido ? DePessoa(tipo.Value) : Novo(tipo.Value)).CardNumber : 1;
             frmSubstituirCartaoWizard w = new frmSubstituirCartaoWizard();
-            MioWizard wizard = Controlo<MioWizard>(w, "mioWizard1");
-            w.Show();
-            Controlo<TextBox>(w, "txtcard_number").Text = antigo.CardNumber.ToString();
-            Espera(() => wizard.NextEnabled);
-            wizard.ButtonNext.PerformClick();
+            MioWizard wizard = NaPaginaDoNovo(w, antigo);
 
             Controlo<TextBox>(w, "novo_cartao").Text = numeroNovo.ToString();
             Label erro = Controlo<Label>(w, "lbl_cartao_nao_existe");
@@ -164,6 +166,21 @@ namespace Porteiro.Tests
             Assert.Contains(mensagem, erro.Text);
             Assert.False(wizard.NextEnabled);
             w.Dispose();
+        }
+
+        [Fact]
+        public void ANumberChangedToAMissingCardJustBeforeAtribuirIsOnlyReported()
+        {
+            Cartao antigo = DePessoa();
+            frmSubstituirCartaoWizard w = new frmSubstituirCartaoWizard();
+            MioWizard wizard = NaPaginaDoNovo(w, antigo);
+            TextBox novo = Controlo<TextBox>(w, "novo_cartao");
+            novo.Text = Novo(CartaoTipos.Substituicao).CardNumber.ToString();
+            Espera(() => wizard.NextEnabled);
+
+            novo.Text = "1";
+            Assert.Equal(new[] { "Alerta" }, Mensagens(() => wizard.ButtonNext.PerformClick()));
+            Assert.Equal(0, Cobrancas(antigo.refUtilizador));
         }
 
         [Theory]
