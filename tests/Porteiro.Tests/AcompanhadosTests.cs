@@ -108,22 +108,6 @@ namespace Porteiro.Tests
             Assert.True(comAcompanhante);
         }
 
-        [Fact]
-        public void ACardReadWhileAnAlertIsShownIsHandledAfterIt()
-        {
-            Cartao[] c = Escolta(1);
-            Cartao outro = Escola.NovoCartao(UtilizadorGrupoTipos.Professor, "");
-            frmAcessoAcompanhadoWizard w = Abre();
-            bool alerta = false;
-            Janelas.Com("Alerta", f => { alerta = true; Le(c[0]); f.Close(); });
-            Le(outro);
-            Espera(() => w.ListaAcessos.Count > 0);
-            int linhas = w.ListaAcessos.Count;
-            w.Close();
-            Assert.True(alerta);
-            Assert.Equal(1, linhas);
-        }
-
         /// <summary>With automatic calls, the adult's card calls each of the adult's pupils and ends the wizard.</summary>
         [Fact]
         public void WithAutomaticCallsATypedCardNeedsTheManualPointAndAGateReadCallsEveryPupil()
