@@ -13,7 +13,8 @@ if [ -n "$need" ]; then
 fi
 cluster=$(pg_lsclusters -h | head -n1)
 ver=$(echo "$cluster" | awk '{print $1}'); name=$(echo "$cluster" | awk '{print $2}')
-echo "$cluster" | grep -q online || pg_ctlcluster "$ver" "$name" start
+# a postmaster killed just before may hold its lock for a while: try the start again
+for i in $(seq 10); do pg_lsclusters -h | head -n1 | grep -q online && break; pg_ctlcluster "$ver" "$name" start || sleep 2; done
 for i in $(seq 30); do su postgres -c "psql -qtAc 'select 1'" >/dev/null 2>&1 && break; sleep 1; done
 su postgres -c "psql -qtAc \"select 1 from pg_roles where rolname='sige3'\"" | grep -q 1 \
     || su postgres -c "psql -qc \"create role sige3 login createdb password 'sige3'\""
