@@ -110,8 +110,7 @@ namespace QuabeLor.SIGE3.Porteiro
 
 				private static Utilizador pesquisa_pessoa(string titulo)
 				{
-						Utilizador utilizador = selecciona_pessoa(titulo);
-						return utilizador;
+						return selecciona_pessoa(titulo);
 				}
 
 				private static Utilizador selecciona_pessoa(string titulo)

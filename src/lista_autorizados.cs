@@ -245,14 +245,13 @@ namespace QuabeLor.SIGE3.Porteiro
         {
             ft.imagem = ut.ImagemBmp;
             DateTime hora = frmMain.ServerNow;
-            // minuto holds the hour and segundo the minute. Each is zero padded, so 9:05 gives
-            // "09:05".
-            string minuto = hora.Hour.ToString();
-            while (minuto.Length < 2) minuto = "0" + minuto;
-            string segundo = hora.Minute.ToString();
-            while (segundo.Length < 2) segundo = "0" + segundo;
+            // The hour and the minute are each zero padded, so 9:05 gives "09:05".
+            string texto_horas = hora.Hour.ToString();
+            while (texto_horas.Length < 2) texto_horas = "0" + texto_horas;
+            string texto_minutos = hora.Minute.ToString();
+            while (texto_minutos.Length < 2) texto_minutos = "0" + texto_minutos;
 
-            ft.texto = minuto + ":" + segundo;
+            ft.texto = texto_horas + ":" + texto_minutos;
             ft.NeedAcompanhante = ut.AdultosAutorizados.Count > 0;
             ft.utilizador = ut;
             ft.Refresh();

@@ -177,7 +177,7 @@ namespace QuabeLor.SIGE3.Porteiro
             int pos = procura_pessoa_em_lista(utilizador_actual);//verifica se ha algum utilizador com o mesmo id
             if (pos >= 0)
             {
-                elimina_pessoa(utilizador_actual); ;
+                elimina_pessoa(utilizador_actual);
             }
             fotografia foto;
             foto = prepara_nova_foto(x0, y0);
@@ -236,22 +236,22 @@ namespace QuabeLor.SIGE3.Porteiro
 
         private fotografia prepara_nova_foto(int x, int y)
         {
-            fotografia k = new fotografia();
+            fotografia foto = new fotografia();
 
-            k.tamanho_foto = new SizeF(width_foto, height_foto);
-            k.Font = new Font("Microsoft Sans Serif", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            k.Left = x;
-            k.Top = y;
-            k.cor_fundo_texto = Color.White;
-            k.cor_texto = Color.Black;
-            k.mostra_detalhes = true;
-            k.Width = width_foto + width_detalhes;
-            k.Height = height_foto;
-            k.cor_fundo_detalhe_1 = Color.White;
-            k.cor_fundo_detalhe_2 = Color.Red;
+            foto.tamanho_foto = new SizeF(width_foto, height_foto);
+            foto.Font = new Font("Microsoft Sans Serif", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            foto.Left = x;
+            foto.Top = y;
+            foto.cor_fundo_texto = Color.White;
+            foto.cor_texto = Color.Black;
+            foto.mostra_detalhes = true;
+            foto.Width = width_foto + width_detalhes;
+            foto.Height = height_foto;
+            foto.cor_fundo_detalhe_1 = Color.White;
+            foto.cor_fundo_detalhe_2 = Color.Red;
 
-            k.Click += foto_Click;
-            return k;
+            foto.Click += foto_Click;
+            return foto;
         }
 
 

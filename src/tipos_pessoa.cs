@@ -73,30 +73,30 @@ namespace QuabeLor.SIGE3.Porteiro
         {
             // A null result means nothing was chosen. The dialog closes as cancelled and the
             // stored user stays as it was.
-            var a = funcoes_pesquisa.pesquisa_alunos(tipo_pesquisa);
+            var escolhido = funcoes_pesquisa.pesquisa_alunos(tipo_pesquisa);
             //se nao for entao assume o aluno q ja estava
-            if (a != null)
-                this.finaliza(a);
+            if (escolhido != null)
+                this.finaliza(escolhido);
             else
                 this.cancela();
         }
         void mostra_professores(funcoes_pesquisa.PesquisaTipo tipo_pesquisa)
         {
-            var a = funcoes_pesquisa.pesquisa_professores(tipo_pesquisa);
+            var escolhido = funcoes_pesquisa.pesquisa_professores(tipo_pesquisa);
             //se nao for entao assume o Professores q ja estava
-            if (a != null)  this.finaliza(a); else this.cancela();
+            if (escolhido != null)  this.finaliza(escolhido); else this.cancela();
         }
         void mostra_funcionarios(funcoes_pesquisa.PesquisaTipo tipo_pesquisa)
         {
-            var a = funcoes_pesquisa.pesquisa_funcionarios(tipo_pesquisa);
+            var escolhido = funcoes_pesquisa.pesquisa_funcionarios(tipo_pesquisa);
             //se nao for entao assume o Funcionarios q ja estava
-            if (a != null) this.finaliza(a); else this.cancela();
+            if (escolhido != null) this.finaliza(escolhido); else this.cancela();
         }
         void mostra_todos(funcoes_pesquisa.PesquisaTipo tipo_pesquisa)
         {
-            var a = funcoes_pesquisa.pesquisa_todos(tipo_pesquisa);
+            var escolhido = funcoes_pesquisa.pesquisa_todos(tipo_pesquisa);
             //se nao for entao assume o utilziador que ja estava
-            if (a!=null) this.finaliza(a); else this.cancela();
+            if (escolhido!=null) this.finaliza(escolhido); else this.cancela();
         }
         private void btn_sair_Click(object sender, EventArgs e)
         {
@@ -104,8 +104,8 @@ namespace QuabeLor.SIGE3.Porteiro
         }
         private void horarios_tipo_pessoa_KeyUp(object sender, KeyEventArgs e)
         {
-            // Key code 27 is Escape, which closes the dialog as cancelled, like Exit.
-            if (e.KeyValue == 27)
+            // Escape closes the dialog as cancelled, like Exit.
+            if (e.KeyCode == Keys.Escape)
                 this.cancela();
         }
 
@@ -124,8 +124,8 @@ namespace QuabeLor.SIGE3.Porteiro
         /// </summary>
         void pesquisa_todos()
         {
-            var a = funcoes_pesquisa.pesquisa_todos(this.tipo_pesquisa);
-            if (a != null) this.finaliza(a); else this.cancela();
+            var escolhido = funcoes_pesquisa.pesquisa_todos(this.tipo_pesquisa);
+            if (escolhido != null) this.finaliza(escolhido); else this.cancela();
         }
     }
 }

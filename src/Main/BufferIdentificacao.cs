@@ -10,16 +10,16 @@ namespace QuabeLor.SIGE3.Porteiro.Main
     ///</summary>
     public class BufferIdentificacao
     {
-        Cartao _c;
+        Cartao _cartao;
         AcessoPonto _acessoPonto;
 
-        public BufferIdentificacao(Cartao c, AcessoPonto acessoPonto)
+        public BufferIdentificacao(Cartao cartao, AcessoPonto acessoPonto)
         {
-            _c = c;
+            _cartao = cartao;
             _acessoPonto = acessoPonto;
         }
 
-        public Cartao Cartao { get { return _c; } }
+        public Cartao Cartao { get { return _cartao; } }
         public AcessoPonto AcessoPonto { get { return _acessoPonto; } }
     }
 }

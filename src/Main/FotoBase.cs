@@ -43,7 +43,7 @@ namespace QuabeLor.SIGE3.Porteiro.Main
         }
         public void Show(Utilizador ut,DateTime data)
         {
-            SetImagem(ut); ;
+            SetImagem(ut);
             foto.texto_detalhes = GetDetalhes(ut);
             foto.DataAcesso = data;
         }
@@ -86,12 +86,12 @@ namespace QuabeLor.SIGE3.Porteiro.Main
         /// <summary>
         /// Joins with ", ", so flags for lunch and breaks give "Almoco, Intervalo".
         /// </summary>
-        private string AddPermissao(string s,string s1)
+        private string AddPermissao(string lista,string permissao)
         {
-            if (s.Length > 0)
-                    s += ", ";
-                s += s1;
-                return s;
+            if (lista.Length > 0)
+                    lista += ", ";
+                lista += permissao;
+                return lista;
         }
         private string BoolTxt(bool p)
         {

@@ -66,15 +66,15 @@ namespace QuabeLor.SIGE3.Porteiro.Main
         }
         public Icon GetIcon(UtilizadorGrupo g)
         {
-            Icon i;
+            Icon icone;
 
-            if (!IconGrupos.TryGetValue(g.ID, out i))
+            if (!IconGrupos.TryGetValue(g.ID, out icone))
             {
-                i = g.GetIcon();
-                IconGrupos.Add(g.ID, i);
+                icone = g.GetIcon();
+                IconGrupos.Add(g.ID, icone);
                  
             }
-            return i;
+            return icone;
         }
 
         private void InitGrid()
