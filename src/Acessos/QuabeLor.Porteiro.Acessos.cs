@@ -125,7 +125,7 @@ namespace QuabeLor.SIGE3.Porteiro.Acessos
             if (QuabeLor.Business.MioApplication.SIGE.Porteiro.Params.ImprimeAcesso)
             {
                 Applications.MioApplicationBase.Log("Entrada manual 6.1 ");
-                PrintAcesso.Print(access, (ReportSettings)null);
+                PrintAcesso.Print(access, null);
             }
         }
         internal void AcessoForcado(EntradaManualResult result)
@@ -162,8 +162,7 @@ namespace QuabeLor.SIGE3.Porteiro.Acessos
 
                     if (passou)
                     {
-                        string adultoNome = movimento.NomeAdulto;
-                        MsgBox.ShowError(String.Format(MioResources.AdultoValidadeExpirada, adultoNome));
+                        MsgBox.ShowError(String.Format(MioResources.AdultoValidadeExpirada, movimento.NomeAdulto));
                         // Leaves the whole batch, so later movements are skipped while earlier
                         // ones stay recorded.
                         return;

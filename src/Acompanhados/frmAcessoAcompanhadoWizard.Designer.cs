@@ -35,7 +35,7 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
             this.mioPageConfiguracaoAvancada = new QuabeLor.Forms.Wizard.MioWizardPage();
             this.NCartao = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Documento = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.CardNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Nome = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gridselectacompanhante = new QuabeLor.Forms.Data.MioDataGridSearch();
             this.mioPanel1 = new QuabeLor.Forms.Containers.MioPanel();
             this.mioPageListaAcompanhantes = new QuabeLor.Forms.Wizard.MioWizardPage();
@@ -154,12 +154,12 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
             this.Documento.HeaderText = "Documento";
             this.Documento.Name = "Documento";
             // 
-            // CardNumber
+            // Nome
             // 
-            this.CardNumber.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.CardNumber.DataPropertyName = "NomeCompleto";
-            this.CardNumber.HeaderText = "Nome";
-            this.CardNumber.Name = "CardNumber";
+            this.Nome.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.Nome.DataPropertyName = "NomeCompleto";
+            this.Nome.HeaderText = "Nome";
+            this.Nome.Name = "Nome";
             // 
             // gridselectacompanhante
             // 
@@ -170,7 +170,7 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
             this.gridselectacompanhante.ColumnHeadersHeight = 30;
             this.gridselectacompanhante.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.gridselectacompanhante.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.CardNumber,
+            this.Nome,
             this.Documento,
             this.NCartao});
             this.gridselectacompanhante.DataBindList = null;
@@ -617,7 +617,7 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
         private QuabeLor.Forms.Wizard.MioWizardPage mioPageConfiguracaoAvancada;
         private System.Windows.Forms.DataGridViewTextBoxColumn NCartao;
         private System.Windows.Forms.DataGridViewTextBoxColumn Documento;
-        private System.Windows.Forms.DataGridViewTextBoxColumn CardNumber;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Nome;
         private QuabeLor.Forms.Data.MioDataGridSearch gridselectacompanhante;
         private QuabeLor.Forms.Containers.MioPanel mioPanel1;
         private QuabeLor.Forms.Wizard.MioWizardPage mioPageListaAcompanhantes;

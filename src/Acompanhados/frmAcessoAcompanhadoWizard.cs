@@ -60,9 +60,9 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
             remove { _onResult -= value; }
         }
         /// <summary>
-        /// This raises OnResult with any result, not only errors, and always returns false.
+        /// This raises OnResult with the result and always returns false.
         /// </summary>
-        protected bool RaiseError(AcessosAcompanhadosResult result)
+        protected bool RaiseResult(AcessosAcompanhadosResult result)
         {
             if (_onResult != null) _onResult(result);
             return false;
@@ -161,7 +161,7 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
             dataGridViewTextBoxColumn4.HeaderText  = MioResources.Turma;
 
             mioPageListaAcompanhantes.Title = MioResources.Selecionar_acompanhante;
-            CardNumber.HeaderText = MioResources.Nome;
+            Nome.HeaderText = MioResources.Nome;
             Documento.HeaderText = MioResources.Documento;
             NCartao.HeaderText = MioResources.NCartao;
 
@@ -219,7 +219,7 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
             tmrlercartao.Enabled = false;
             if (tmrFormClose != null) tmrFormClose.Dispose();
             if (_result == null) _result = new AcessosAcompanhadosResult(AcessosAcompanhadosResult.Results.Cancel);
-            RaiseError(_result);
+            RaiseResult(_result);
         }
 
         /// <summary>
@@ -954,9 +954,9 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
         private void SetByUtilizadorAcompanhante()
         {
             ClearListaAcessos();
-            Utilizador st = (Utilizador)gridselectacompanhante.SelectedRows[0].DataBoundItem;
+            Utilizador acompanhante = (Utilizador)gridselectacompanhante.SelectedRows[0].DataBoundItem;
             AcessosAcompanhadosList _acessosList = new AcessosAcompanhadosList(Sige3AppBase.Database);
-            _acessosList.SelectByUtilizadorAcompanhante(st);
+            _acessosList.SelectByUtilizadorAcompanhante(acompanhante);
             if (_acessosList.Count > 0)
             {
                 for (int pos = 0; pos < _acessosList.Count; pos++)
@@ -993,8 +993,7 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
                     Cartao _card = Cartao.SelectByNumber(Sige3AppBase.Database, tbNumeroCartao.Text);
                     if (_card != null && _card.Utilizador != null)
                     {
-                        Utilizador _ut = _card.Utilizador;
-                        SetByUtilizador(_ut);
+                        SetByUtilizador(_card.Utilizador);
                     }
                     else
                     {
@@ -1195,8 +1194,8 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
         private void SetSelected(int index, int column, bool onlyone)
         {
             if (index < 0) return;
-            bool bl = !ListaAcessos[index].Seleccionado;
-            if (onlyone && bl)
+            bool seleccionado = !ListaAcessos[index].Seleccionado;
+            if (onlyone && seleccionado)
             {
                 for (int pos = 0; pos < ListaAcessos.Count; pos++)
                 {
@@ -1204,8 +1203,8 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
                     gridselected[column, pos].Value = false;
                 }
             }
-            ListaAcessos[index].Seleccionado = bl;
-            gridselected[column, index].Value = bl;
+            ListaAcessos[index].Seleccionado = seleccionado;
+            gridselected[column, index].Value = seleccionado;
             gridselected.Invalidate();
         }
         /// <summary>
@@ -1213,14 +1212,14 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
         /// from a pupil, an escort's card ticks its row only while nothing is selected yet, so at
         /// most one escort is chosen by card.
         /// </summary>
-        private void SeleccionaUtilizador(Utilizador _utilizadorlido)
+        private void SeleccionaUtilizador(Utilizador lido)
         {
-            if (_utilizadorlido == null) return;
+            if (lido == null) return;
             for (int pos = 0; pos < ListaAcessos.Count; pos++)
             {
                 if (ListaAcessos[pos].FiltroAcompanhante)
                 {
-                    if (ListaAcessos[pos].refAcompanhado == _utilizadorlido.UtilizadorID)
+                    if (ListaAcessos[pos].refAcompanhado == lido.UtilizadorID)
                     {
                         ListaAcessos[pos].Seleccionado = true;
                         gridselected[2, pos].Value = true;
@@ -1229,7 +1228,7 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
                 }
                 else
                 {
-                    if (ListaAcessos[pos].refAcompanhante == _utilizadorlido.UtilizadorID)
+                    if (ListaAcessos[pos].refAcompanhante == lido.UtilizadorID)
                     {
                         if (!ExisteSeleccionado())
                         {
@@ -1324,11 +1323,11 @@ namespace QuabeLor.SIGE3.Porteiro.Acompanhados
         }
 
         /// <summary>
-        /// Only digits and backspace (char 8) reach the card number box.
+        /// Only digits and backspace reach the card number box.
         /// </summary>
         private void tbNumeroCartao_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 8) return;
+            if (e.KeyChar == (char)Keys.Back) return;
             if (!Regex.IsMatch(e.KeyChar.ToString(), @"\d+")) e.Handled = true;
         }
 
