@@ -7,6 +7,7 @@ using QuabeLor.Business.ControloAcessos.Results;
 using static QuabeLor.Business.MioApplication.SIGE;
 using QuabeLor.Business.Motivos;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Data;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Wizard;
@@ -218,13 +219,13 @@ namespace QuabeLor.SIGE3.Porteiro.EntradaManual
                 AcessoLocalUtilizador ali = cartoes[0].Utilizador.Acessos.LastAcesso;
                 if (ali != null && ali.Tipo == AccessTypes.ENTRADA)
                 {
-                    UtilizadorAcessoInfoList l = new UtilizadorAcessoInfoList(Sige3AppBase.Database);
-                    l.SelectByrefUtilizadorAcesso(ali.refUtilizadorAcesso);
-                    if (l.Count >= 1)
+                    UtilizadorAcessoInfoList infos = new UtilizadorAcessoInfoList(Sige3AppBase.Database);
+                    infos.SelectByrefUtilizadorAcesso(ali.refUtilizadorAcesso);
+                    if (infos.Count >= 1)
                     {
                         // This runs every time page 2 is shown from Next, so it can replace a
                         // plate the operator typed earlier.
-                        tbMatricula.Text = l.FirstOrDefault().Matricula;
+                        tbMatricula.Text = infos.FirstOrDefault().Matricula;
                     }
                 }
             }
@@ -296,21 +297,21 @@ namespace QuabeLor.SIGE3.Porteiro.EntradaManual
         // dados do utilizador
         // -----------------------------------------------
 
-        private void carrega_dados_utilizador(Utilizador ut1)
+        private void carrega_dados_utilizador(Utilizador ut)
         {
             // A person without a card leaves the fields showing whatever they held before.
-            if (ut1.Cartao == null)
+            if (ut.Cartao == null)
                 return;
 
-            Cartao cartao = ut1.Cartao;
+            Cartao cartao = ut.Cartao;
 
             numero.Text = cartao.CardNumber.ToString();
             data_validade.Text = MioConv.DateToStr(cartao.DataValidade, "");
             cartao_num.Text = cartao.CardNumber.ToString();
-            txtnome.Text = ut1.NomeCompleto;
-            bi.Text = ut1.BI;
-            if (ut1.ImagemBmp != null)
-                foto_pessoa.imagem = ut1.ImagemBmp.Clone() as Bitmap;
+            txtnome.Text = ut.NomeCompleto;
+            bi.Text = ut.BI;
+            if (ut.ImagemBmp != null)
+                foto_pessoa.imagem = ut.ImagemBmp.Clone() as Bitmap;
             else
                 foto_pessoa.imagem = null;
         }
@@ -336,7 +337,7 @@ namespace QuabeLor.SIGE3.Porteiro.EntradaManual
         {
             label_erro.ForeColor = Color.Red;
             Cartao cartao = new Cartao(Sige3AppBase.Database);
-            bool result = false;
+            bool encontrou = false;
             if (cartao.SelectByCardNumber(MioConv.ToLong(cardnumber)))
             {
                 // This is assigned even when the card has no holder, so the caller's reference can
@@ -345,7 +346,7 @@ namespace QuabeLor.SIGE3.Porteiro.EntradaManual
                 if (utilizador_actual != null)
                 {
                     info_encontrou_cartao();
-                    result = true;
+                    encontrou = true;
                 }
                 else
                     label_erro.Text = MioResources.CartaoSemUtilizadorAtribuido;
@@ -355,8 +356,8 @@ namespace QuabeLor.SIGE3.Porteiro.EntradaManual
                 label_erro.Text = MioResources.CartaoNaoExiste;
             }
             // Next is enabled only when the card exists and has a holder.
-            mioWizard1.NextEnabled = result;
-            return result;
+            mioWizard1.NextEnabled = encontrou;
+            return encontrou;
         }
 
         private Color GetAccessColor(AccessResults result)
@@ -392,19 +393,19 @@ namespace QuabeLor.SIGE3.Porteiro.EntradaManual
             GravaMotivo(combo_motivo.Text);
         }
 
-        private void GravaMotivo(string p)
+        private void GravaMotivo(string nome)
         {
             MotivoList listaMotivosTipo = new MotivoList(Sige3AppBase.Database);
-            listaMotivosTipo.SelectByNomeTipo(p, MotivoTipos.GENERICO);
+            listaMotivosTipo.SelectByNomeTipo(nome, MotivoTipos.GENERICO);
             // An empty reason, or one whose name already exists for GENERICO, is not saved.
-            if (listaMotivosTipo.Count != 0 || String.IsNullOrEmpty(p))
+            if (listaMotivosTipo.Count != 0 || String.IsNullOrEmpty(nome))
                 return;
 
             Motivo novoMotivo = new Motivo(Sige3AppBase.Database);
             // The fields are set after InsertTemp and stored by the Update call.
             novoMotivo.InsertTemp();
-            novoMotivo.deleted = 0;
-            novoMotivo.Nome = p;
+            novoMotivo.deleted = Deleteds.Active;
+            novoMotivo.Nome = nome;
             novoMotivo.Tipo = MotivoTipos.GENERICO;
             novoMotivo.Update();
         }

@@ -263,19 +263,19 @@ namespace QuabeLor.SIGE3.Porteiro.Visitantes
         /// Reasons are matched by name within the user type. An existing name is not inserted
         /// again.
         /// </summary>
-        void GravaMotivo(string p)
+        void GravaMotivo(string nome)
         {
             //verifica se existe
-            MotivoList lsit = new MotivoList(Sige3AppBase.Database);
-            lsit.SelectByNomeTipo(p, MotivoTipos.Utilizadores);
-            if (lsit.Count != 0)
+            MotivoList listaMotivosTipo = new MotivoList(Sige3AppBase.Database);
+            listaMotivosTipo.SelectByNomeTipo(nome, MotivoTipos.Utilizadores);
+            if (listaMotivosTipo.Count != 0)
                 return;
 
             Motivo mot = new Motivo(Sige3AppBase.Database);
 			// The record is created first, and its fields are filled and saved afterwards.
 			mot.InsertTemp();
 			mot.deleted = Deleteds.Active;
-            mot.Nome = p;
+            mot.Nome = nome;
             mot.Tipo = MotivoTipos.Utilizadores;
             mot.Update();
         }
@@ -1037,7 +1037,7 @@ namespace QuabeLor.SIGE3.Porteiro.Visitantes
 
             // Checked before the text boxes are overwritten. The lookup uses the card's own BI, so
             // the outcome does not depend on what was typed.
-            bool existis = ExistsBI(card.CCidadao.BI);
+            bool existe = ExistsBI(card.CCidadao.BI);
             tbBI.Text = card.CCidadao.BI;
             tbNif.Text = card.CCidadao.NIF;
             tbNacionalidade.Text = card.CCidadao.Nacionalidade;
@@ -1047,7 +1047,7 @@ namespace QuabeLor.SIGE3.Porteiro.Visitantes
             sex = card.CCidadao.Sexo ? Sexos.Masculino : Sexos.Feminino;
             tbDataNascimento.Value = card.CCidadao.DataNascimento;
 
-            if (!existis)
+            if (!existe)
             {
                 // On exit an unknown card cannot belong to anyone inside, so the flag is dropped
                 // and the wizard goes back to the movement choice.
