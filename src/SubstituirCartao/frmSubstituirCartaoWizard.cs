@@ -81,11 +81,11 @@ namespace QuabeLor.SIGE3.Porteiro.SubstituirCartao
         {
             cbMotivo.DropDownStyle = ComboBoxStyle.DropDown;
             cbMotivo.Items.Clear();
-            QuabeLor.Business.Motivos.MotivoList m = new QuabeLor.Business.Motivos.MotivoList(Sige3AppBase.Database);
+            QuabeLor.Business.Motivos.MotivoList motivos = new QuabeLor.Business.Motivos.MotivoList(Sige3AppBase.Database);
 
-            m.SelectByTipo(QuabeLor.Business.Motivos.MotivoTipos.Cartoes);
+            motivos.SelectByTipo(QuabeLor.Business.Motivos.MotivoTipos.Cartoes);
 
-            foreach (QuabeLor.Business.Motivos.Motivo ml in m) cbMotivo.Items.Add(ml.Nome);
+            foreach (QuabeLor.Business.Motivos.Motivo motivo in motivos) cbMotivo.Items.Add(motivo.Nome);
         }
 
         private void frmSubstituirCartaoWizard_Load(object sender, EventArgs e)
@@ -106,10 +106,10 @@ namespace QuabeLor.SIGE3.Porteiro.SubstituirCartao
 
         private void RefreshMotivos()
         {
-            QuabeLor.Business.Motivos.MotivoList m = new QuabeLor.Business.Motivos.MotivoList(Sige3AppBase.Database);
-            m.SelectByTipo(QuabeLor.Business.Motivos.MotivoTipos.Cartoes);
+            QuabeLor.Business.Motivos.MotivoList motivos = new QuabeLor.Business.Motivos.MotivoList(Sige3AppBase.Database);
+            motivos.SelectByTipo(QuabeLor.Business.Motivos.MotivoTipos.Cartoes);
             cbMotivo.Items.Clear();
-            foreach (QuabeLor.Business.Motivos.Motivo ml in m) cbMotivo.Items.Add(ml.Nome);
+            foreach (QuabeLor.Business.Motivos.Motivo motivo in motivos) cbMotivo.Items.Add(motivo.Nome);
         }
 
         private void temporizador_pesquisas_do_pesquisa(object sender, EventArgs e)
@@ -202,14 +202,14 @@ namespace QuabeLor.SIGE3.Porteiro.SubstituirCartao
         #region Pesquisar_Cartao
         private void pesquisar_cartao()
         {
-            string s = QuabeLor.SIGE3.Porteiro.Forms.frmGridCartoesLivres.RunSubstituicao();
+            string numero_escolhido = QuabeLor.SIGE3.Porteiro.Forms.frmGridCartoesLivres.RunSubstituicao();
 
-            if (s != "")
+            if (numero_escolhido != "")
             {
                 // The flag is set before the text changes. The delayed lookup fired by that change
                 // then skips re-validation once, clears the flag and leaves Next enabled.
                 cartao_seleccionado_por_pesquisa = true;
-                novo_cartao.Text = s;
+                novo_cartao.Text = numero_escolhido;
                 mioWizard1.NextEnabled = true;
             }          
         }
@@ -318,7 +318,7 @@ namespace QuabeLor.SIGE3.Porteiro.SubstituirCartao
                     // history row for this card number. Only accesses from that date on are read.
                     CartaoHistorico ch = chl[chl.Count - 1];
                     // The early start makes the first access read always count as a new day.
-                    DateTime ultima_utilizacao = new DateTime(1900, 1, 1); ;
+                    DateTime ultima_utilizacao = new DateTime(1900, 1, 1);
                     UtilizadorAcessoList ual = new UtilizadorAcessoList(Sige3AppBase.Database);
                     ual.SelectRowByUtilizadorData(card.refUtilizador, ch.data);
                     // Given accesses in ascending date order, this charges once per calendar day.
@@ -475,17 +475,17 @@ namespace QuabeLor.SIGE3.Porteiro.SubstituirCartao
             if (!(utilizador_actual.CartoesActivos.Count > 0))
                 return;
 
-            int i = 0;
-            for (int q = 0; q < utilizador_actual.CartoesActivos.Count; q++)
+            int substituicoes = 0;
+            for (int i = 0; i < utilizador_actual.CartoesActivos.Count; i++)
             {
-                if (utilizador_actual.CartoesActivos[q].IsSubstituicao)
-                    i++;
+                if (utilizador_actual.CartoesActivos[i].IsSubstituicao)
+                    substituicoes++;
             }
 
-            if (i > 1)
-                MsgBox.Go(MsgTipo.Erro, MioResources.EsteUtilizadorTem + " " + i.ToString() + " " + MioResources.CartoesSubstituicaoAtribuidos, MsgBots.Ok);
-            if (i == 1)
-                MsgBox.Go(MsgTipo.Erro, MioResources.EsteUtilizadorTem + " " + i.ToString() + " " + MioResources.CartaoSubstituicaoAtribuido, MsgBots.Ok);
+            if (substituicoes > 1)
+                MsgBox.Go(MsgTipo.Erro, MioResources.EsteUtilizadorTem + " " + substituicoes.ToString() + " " + MioResources.CartoesSubstituicaoAtribuidos, MsgBots.Ok);
+            if (substituicoes == 1)
+                MsgBox.Go(MsgTipo.Erro, MioResources.EsteUtilizadorTem + " " + substituicoes.ToString() + " " + MioResources.CartaoSubstituicaoAtribuido, MsgBots.Ok);
         }
 
         private void mioWizardPage2_CloseFromNext(object sender, QuabeLor.Forms.Wizard.PageEventArgs e)
