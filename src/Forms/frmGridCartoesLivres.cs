@@ -100,7 +100,6 @@ namespace QuabeLor.SIGE3.Porteiro.Forms
             grid.Show_integrated_search = true;
             grid.ShowOnlyFoundRecords = false;
             grid.MultiSelect = false;
-            grid.Show_integrated_search = true;
             grid.SelectionChanged += new EventHandler(grid_SelectionChanged);
             grid.DoubleClick += new EventHandler(grid_DoubleClick);
             grid.Columns.Add("1", QuabeLor.Strings.MioResources.Obj);

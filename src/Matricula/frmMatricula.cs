@@ -32,23 +32,23 @@ namespace QuabeLor.SIGE3.Porteiro.Matricula
             if (ut == null)
                 return;
 
-            UtilizadorAcessoList uartl = new UtilizadorAcessoList(Sige3AppBase.Database);
-            uartl.SelectByUtilizadordata(ut, data);
+            UtilizadorAcessoList acessos = new UtilizadorAcessoList(Sige3AppBase.Database);
+            acessos.SelectByUtilizadordata(ut, data);
             // A day without an access, which the plate is kept with, opens none either.
-            if (uartl.Count == 0)
+            if (acessos.Count == 0)
                 return;
 
-            UtilizadorAcessoInfoList reginfol = new UtilizadorAcessoInfoList(Sige3AppBase.Database);
-            if (uartl.Count > 0)
-                reginfol.SelectByrefUtilizadorAcesso(uartl[0]);
+            UtilizadorAcessoInfoList infos = new UtilizadorAcessoInfoList(Sige3AppBase.Database);
+            if (acessos.Count > 0)
+                infos.SelectByrefUtilizadorAcesso(acessos[0]);
 
             UtilizadorAcessoInfo regInfo = new UtilizadorAcessoInfo(Sige3AppBase.Database);
             // An existing plate record is edited in place, so confirming updates it rather than
             // adding a second; only the first entry and first record found are used.
-            if (reginfol.Count > 0)
-                regInfo = reginfol[0];
-            else if(uartl.Count > 0)
-                regInfo.refUtilizadorAcesso = uartl[0].ID;
+            if (infos.Count > 0)
+                regInfo = infos[0];
+            else if(acessos.Count > 0)
+                regInfo.refUtilizadorAcesso = acessos[0].ID;
             
             frmMatricula frm = new frmMatricula(regInfo);
             frm.ShowDialog();
