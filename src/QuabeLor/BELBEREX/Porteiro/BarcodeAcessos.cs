@@ -19,7 +19,7 @@ namespace QuabeLor.BELBEREX.Porteiro
       {
          int wparam = m.WParam.ToInt32();
 
-         if (m.Msg == 015) return false;
+         if (m.Msg == 15) return false;
 
          if (wparam > 12 && (m.Msg == 258 || (m.Msg == 256 && wparam == 13)))
          {
@@ -33,7 +33,7 @@ namespace QuabeLor.BELBEREX.Porteiro
 
             // Returning true swallows the Enter key, so the focused control never receives it;
             // four characters or fewer pass through.
-            if (wparam == 013 && text.Length > 4)
+            if (wparam == 13 && text.Length > 4)
             {
                if (NewBarcode != null) NewBarcode(text);
                last = null;
@@ -42,7 +42,7 @@ namespace QuabeLor.BELBEREX.Porteiro
             }
 
             last = DateTime.Now;
-            if (wparam != 013) text += char.ConvertFromUtf32(wparam);
+            if (wparam != 13) text += char.ConvertFromUtf32(wparam);
          }
 
          return false;
